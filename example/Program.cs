@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using System.Linq;
+using Antlr.Runtime;
+using ActorModel.Infrastructure.Configuration.Raltara.Grammar;
+
+// The host's part for the toolkit's libraries: the first argument names the part to run.
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        switch (args.FirstOrDefault())
+        {
+            case "raltara" when args.Length == 2:
+                PrintTokens(new RaltaraConfigLexer(new ANTLRStringStream(File.ReadAllText(args[1]))) { TraceDestination = Console.Error });
+                return 0;
+            default:
+                Console.Error.WriteLine("usage: raltara <config file>");
+                return 2;
+        }
+    }
+
+    // One line a token: its name (from the lexer's token-type constants) and its text.
+    private static void PrintTokens(Lexer lexer)
+    {
+        var names = lexer.GetType().GetFields().Where(f => f.IsLiteral && f.FieldType == typeof(int))
+            .ToDictionary(f => (int)f.GetValue(null), f => f.Name);
+        for (var token = lexer.NextToken(); token.Type != TokenTypes.EndOfFile; token = lexer.NextToken())
+        {
+            var text = token.Text.Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t");
+            Console.WriteLine("{0} '{1}'{2}", names[token.Type], text, token.Channel == TokenChannels.Hidden ? " (hidden)" : "");
+        }
+    }
+}
