@@ -1,7 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Antlr.Runtime;
+using Common.Logging;
+using Common.Logging.Simple;
 using ActorModel.Infrastructure.Configuration.Raltara.Grammar;
 
 // The host's part for the toolkit's libraries: the first argument names the part to run.
@@ -9,13 +12,22 @@ public static class Program
 {
     public static int Main(string[] args)
     {
+        // Logged rule errors and a rule's debug statements both go through Trace to the console.
+        Trace.Listeners.Add(new ConsoleTraceListener());
+        LogManager.Adapter = new DebugLoggerFactoryAdapter();
+
         switch (args.FirstOrDefault())
         {
             case "raltara" when args.Length == 2:
                 PrintTokens(new RaltaraConfigLexer(new ANTLRStringStream(File.ReadAllText(args[1]))) { TraceDestination = Console.Error });
                 return 0;
+            case "automaton" when args.Length >= 3:
+                var rule = new CellularAutomaton.Evolution.Interpreter().Interprete(File.ReadAllText(args[1]));
+                Console.WriteLine(string.Join(" ", rule(args[2], args.Skip(3).ToList())));
+                return 0;
             default:
                 Console.Error.WriteLine("usage: raltara <config file>");
+                Console.Error.WriteLine("       automaton <rule file> <node state> <neighbour state>...");
                 return 2;
         }
     }

@@ -34,6 +34,9 @@ namespace CellularAutomaton.Evolution
              il.Emit(OpCodes.Call, createResultStatesArray);
              il.Emit(OpCodes.Newarr, typeof(string));
              il.Emit(OpCodes.Stloc, resultStatesArray);
+             // Every slot starts as "0", so a state the rule never writes is still returned.
+             il.Emit(OpCodes.Ldloc, resultStatesArray);
+             il.Emit(OpCodes.Call, typeof(SystemOperations).GetMethod("InitStates"));
 
              var input = new ANTLRStringStream(code);
              var lexer = new EvolutionLexer(input);
@@ -43,8 +46,9 @@ namespace CellularAutomaton.Evolution
              // Parser diagnostics written to standard error go to the debug log while parsing, and
              // the previous writer is put back afterwards.
              var errWriter = Console.Error;
-             // FileMode.Create overwrites the log on every call; the logs folder must already
-             // exist or the FileStream constructor throws.
+             // FileMode.Create overwrites the log on every call; the logs folder is created first
+             // when the current directory has none.
+             Directory.CreateDirectory(Path.Combine(Directory.GetCurrentDirectory(), "logs"));
              var debugFile = Path.Combine(Directory.GetCurrentDirectory(), "logs/_debug.parsing.syntax.evollog");
              using (var fileStream = new FileStream(debugFile, FileMode.Create))
              {
@@ -52,6 +56,8 @@ namespace CellularAutomaton.Evolution
                  {
                      var debugLogger = LogManager.GetLogger("debug.parsing");
                      Console.SetError(streamWriter);
+                     // The runtime reports syntax errors to the recognizer's TraceDestination.
+                     parser.TraceDestination = streamWriter;
 
                      parser.evolutionFunction(il, debugLogger, resultStatesArray);
                  }

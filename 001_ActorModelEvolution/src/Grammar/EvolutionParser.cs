@@ -531,9 +531,11 @@ public class EvolutionParser : Parser
 
             	Match(input,SEMI,Follow._SEMI_in_debug_statement224); 
 
-            		  // The overload is looked up by exact parameter type, so this depends on
-            		  // WriteLine having an overload that takes the expression's type.
+            		  // The overload is looked up by the expression's type; an int or bool finds
+            		  // WriteLine(object), so it is boxed first.
             		  System.Reflection.MethodInfo mi = typeof(System.Diagnostics.Debug).GetMethod("WriteLine", new System.Type[] { debugOperand_type });
+            		  if (debugOperand_type.IsValueType)
+            		  	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Box, debugOperand_type);
             		  evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, mi);
             		
 
@@ -1882,7 +1884,7 @@ public class EvolutionParser : Parser
                     	if (substring_position41 != typeof(int)) {
                     		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' expression should be \'{2}\'-typed", ((CONNECTOR_STATE40 != null)?CONNECTOR_STATE40.Line:0), ((CONNECTOR_STATE40 != null)?CONNECTOR_STATE40.Text:null), typeof(int));
                     	}
-                    	System.Reflection.MethodInfo elementAtMethodInfo = typeof(System.Linq.Enumerable).GetMethod("ElementAt");
+                    	System.Reflection.MethodInfo elementAtMethodInfo = typeof(System.Linq.Enumerable).GetMethod("ElementAt", 1, new System.Type[] { typeof(System.Collections.Generic.IEnumerable<>).MakeGenericType(System.Type.MakeGenericMethodParameter(0)), typeof(int) });
                     	System.Reflection.MethodInfo genericElementAtMethodInfo = elementAtMethodInfo.MakeGenericMethod(new System.Type[] { typeof(string) });
                     	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, genericElementAtMethodInfo);
                     	value = typeof(string);

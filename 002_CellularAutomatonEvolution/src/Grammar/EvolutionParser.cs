@@ -600,8 +600,10 @@ public class EvolutionParser : Parser {
 
             			// The Debug.WriteLine overload is chosen from the expression's static
             			// type, and the value it prints is the one the expression left on the
-            			// stack.
+            			// stack. An int or bool finds WriteLine(object), so it is boxed first.
             			System.Reflection.MethodInfo debugMethodInfo = typeof(System.Diagnostics.Debug).GetMethod("WriteLine", new System.Type[]{ex});
+            			if (ex.IsValueType)
+            				((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Box, ex);
             			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, debugMethodInfo);
             		
 
@@ -1052,6 +1054,7 @@ public class EvolutionParser : Parser {
         System.Type type = null;
     
         System.Type e1 = default(System.Type);
+        System.Type e2 = default(System.Type);
         System.Type ex1 = default(System.Type);
         System.Type ex2 = default(System.Type);
         
@@ -1138,6 +1141,7 @@ public class EvolutionParser : Parser {
             			    // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:255:3: ( PLUS |+ MINUS |+ OR |+ AND |+ MORE |+ LESS |+ EQUALS |+ NOT_EQUALS |+ BITWISE_AND |+ BITWISE_OR |+ XOR |+ SUBSTRING |+ MODULO |+ MIN |+ MAX ) e2= high_priority_expression
             			    {
             			    	// E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:255:3: ( PLUS |+ MINUS |+ OR |+ AND |+ MORE |+ LESS |+ EQUALS |+ NOT_EQUALS |+ BITWISE_AND |+ BITWISE_OR |+ XOR |+ SUBSTRING |+ MODULO |+ MIN |+ MAX )
+            			    	IToken op = input.LT(1);
             			    	int alt5 = 15;
             			    	switch ( input.LA(1) ) 
             			    	{
@@ -1230,7 +1234,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,PLUS,Follow._PLUS_in_low_priority_expression516); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Plus", new System.Type[]{e1, e1});
-            			    	        			type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1239,7 +1242,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,MINUS,Follow._MINUS_in_low_priority_expression533); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Minus", new System.Type[]{e1, e1});
-            			    	        	    type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1248,7 +1250,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,OR,Follow._OR_in_low_priority_expression549); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Or", new System.Type[]{e1, e1});
-            			    	        	    type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1257,7 +1258,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,AND,Follow._AND_in_low_priority_expression565); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("And", new System.Type[]{e1, e1});
-            			    	        	   	type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1266,7 +1266,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,MORE,Follow._MORE_in_low_priority_expression581); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("More", new System.Type[]{e1, e1});
-            			    	        	   	type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1275,7 +1274,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,LESS,Follow._LESS_in_low_priority_expression597); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Less", new System.Type[]{e1, e1});
-            			    	        		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1287,7 +1285,6 @@ public class EvolutionParser : Parser {
             			    	        	// class.
             			    	        	Match(input,EQUALS,Follow._EQUALS_in_low_priority_expression613); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Equals", new System.Type[]{e1, e1});
-            			    	        	    type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1296,7 +1293,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,NOT_EQUALS,Follow._NOT_EQUALS_in_low_priority_expression629); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("NotEquals", new System.Type[]{e1, e1});
-            			    	        	    type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1305,7 +1301,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,BITWISE_AND,Follow._BITWISE_AND_in_low_priority_expression645); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Intersect", new System.Type[]{e1, e1});
-            			    	        		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1314,7 +1309,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,BITWISE_OR,Follow._BITWISE_OR_in_low_priority_expression661); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Union", new System.Type[]{e1, e1});
-            			    	        		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1323,7 +1317,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,XOR,Follow._XOR_in_low_priority_expression677); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Xor", new System.Type[]{e1, e1});
-            			    	        		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1332,7 +1325,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,SUBSTRING,Follow._SUBSTRING_in_low_priority_expression693); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("IsSubstring", new System.Type[]{e1, e1});
-            			    	        		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1341,7 +1333,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,MODULO,Follow._MODULO_in_low_priority_expression709); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Modulo", new System.Type[]{e1, e1});
-            			    	        		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1350,7 +1341,6 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,MIN,Follow._MIN_in_low_priority_expression725); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Min", new System.Type[]{e1, e1});
-            			    	        		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
@@ -1359,17 +1349,16 @@ public class EvolutionParser : Parser {
             			    	        {
             			    	        	Match(input,MAX,Follow._MAX_in_low_priority_expression741); 
             			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Max", new System.Type[]{e1, e1});
-            			    	        		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
 
             			    	        }
             			    	        break;
             			    	
             			    	}
 
-            			    	// The right operand's returned type is discarded, and the overload
-            			    	// chosen above is used regardless.
+            			    	// The overload chosen above takes two operands of the left operand's
+            			    	// type, so a right operand of another type is a type error.
             			    	PushFollow(Follow._high_priority_expression_in_low_priority_expression752);
-            			    	high_priority_expression();
+            			    	e2 = high_priority_expression();
             			    	state._fsp--;
 
             			    	// E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:320:3: ( LEFT_BRACKET ex1= expression COLON ex2= expression RIGHT_BRACKET )*
@@ -1417,6 +1406,10 @@ public class EvolutionParser : Parser {
             			    	// The operator call is emitted after both operands (and any
             			    	// slices) are on the stack, so "a + b" compiles to load a, load b,
             			    	// call Plus.
+            			    	if (((low_priority_expression_scope)low_priority_expression_stack.Peek()).method == null || e2 != e1)
+            			    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. cannot evaluate '{1}' with '{2}' and '{3}'.", op.Line, op.Text, e1, e2);
+            			    	else
+            			    		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
             			    	if (((low_priority_expression_scope)low_priority_expression_stack.Peek()).method != default(System.Reflection.MethodInfo))
             			    	{
             			    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method);
@@ -1823,9 +1816,9 @@ public class EvolutionParser : Parser {
                     			if (e != typeof(int))
                     				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (CONNECTOR_STATE18 != null ? CONNECTOR_STATE18.Line : 0), (CONNECTOR_STATE18 != null ? CONNECTOR_STATE18.Text : null), typeof(int));
 
-                    			// ElementAt is looked up by name only and then closed over string,
+                    			// ElementAt(IEnumerable<T>, int) is looked up and then closed over string,
                     			// so the element type is always string.
-                    			System.Reflection.MethodInfo elementAtMethod = typeof(System.Linq.Enumerable).GetMethod("ElementAt");
+                    			System.Reflection.MethodInfo elementAtMethod = typeof(System.Linq.Enumerable).GetMethod("ElementAt", 1, new System.Type[] { typeof(System.Collections.Generic.IEnumerable<>).MakeGenericType(System.Type.MakeGenericMethodParameter(0)), typeof(int) });
                     			System.Reflection.MethodInfo typedElementAtMethod = elementAtMethod.MakeGenericMethod(new System.Type[]{typeof(string)});
                     			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, typedElementAtMethod);
                     			type = typeof(string);
