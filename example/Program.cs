@@ -21,12 +21,17 @@ public static class Program
             case "raltara" when args.Length == 2:
                 PrintTokens(new RaltaraConfigLexer(new ANTLRStringStream(File.ReadAllText(args[1]))) { TraceDestination = Console.Error });
                 return 0;
+            case "actor" when args.Length >= 3:
+                var actorRule = new ActorModel.Evolution.Interpreter().Interprete(File.ReadAllText(args[1]));
+                Console.WriteLine(string.Join(" ", actorRule(args[2], args.Skip(3).ToList())));
+                return 0;
             case "automaton" when args.Length >= 3:
                 var rule = new CellularAutomaton.Evolution.Interpreter().Interprete(File.ReadAllText(args[1]));
                 Console.WriteLine(string.Join(" ", rule(args[2], args.Skip(3).ToList())));
                 return 0;
             default:
                 Console.Error.WriteLine("usage: raltara <config file>");
+                Console.Error.WriteLine("       actor <rule file> <node state> <connector state>...");
                 Console.Error.WriteLine("       automaton <rule file> <node state> <neighbour state>...");
                 return 2;
         }

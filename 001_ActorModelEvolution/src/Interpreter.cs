@@ -38,6 +38,9 @@ namespace ActorModel.Evolution
 			il.Emit(OpCodes.Call, resultStatesCountMethod);
 			il.Emit(OpCodes.Newarr, typeof(string));
 			il.Emit(OpCodes.Stloc, resultLocalVariable);
+			// Every slot starts as "0", so a state the rule never writes is still returned.
+			il.Emit(OpCodes.Ldloc, resultLocalVariable);
+			il.Emit(OpCodes.Call, typeof(SystemOperations).GetMethod("InitStates"));
 
 			var stringStream = new ANTLRStringStream(code);
 			var lexer = new EvolutionLexer(stringStream);
@@ -61,6 +64,8 @@ namespace ActorModel.Evolution
 					// Redirected only for the duration of parsing; the writer is disposed when the
 					// using block ends.
 					Console.SetError(debugSyntaxErrorsWriter);
+					// The runtime reports syntax errors to the recognizer's TraceDestination.
+					parser.TraceDestination = debugSyntaxErrorsWriter;
 
 					// Emits the body of the program into il and is expected to finish with the
 					// return of resultLocalVariable.
