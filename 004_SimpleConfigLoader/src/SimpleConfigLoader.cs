@@ -25,10 +25,11 @@ namespace SimpleConfigLoader
 		{
 			var configFilePath = Path.Combine(Directory.GetCurrentDirectory(), ConfigurationManager.AppSettings["SimpleConfig"]);
             ANTLRStringStream input = new ANTLRStringStream(File.ReadAllText(configFilePath));
-    		SimpleConfigLexer lex = new SimpleConfigLexer(input);
+    		// The runtime reports syntax errors to a recognizer's TraceDestination.
+    		SimpleConfigLexer lex = new SimpleConfigLexer(input) { TraceDestination = Console.Error };
 			CommonTokenStream tokens = new CommonTokenStream(lex);
 
-			SimpleConfigParser parser = new SimpleConfigParser(tokens);
+			SimpleConfigParser parser = new SimpleConfigParser(tokens) { TraceDestination = Console.Error };
 			var startParams = parser.configuration();
       		startParams.EvolutionFunc = evolutionFunc;
 

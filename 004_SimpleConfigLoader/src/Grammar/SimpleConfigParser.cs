@@ -475,26 +475,26 @@ public class SimpleConfigParser : Parser
 		private const string DFA2_eofS =
 			"\x0D\uFFFF";
 		private const string DFA2_minS =
-			"";
+			"\x01\x07\x02\uFFFF\x01\x04\x02\x08\x01\uFFFF\x02\x0B\x01\x08\x02\x04\x01\uFFFF";
 		private const string DFA2_maxS =
-			"";
+			"\x01\x0A\x02\uFFFF\x01\x09\x02\x08\x01\uFFFF\x02\x0B\x01\x08\x02\x05\x01\uFFFF";
 		private const string DFA2_acceptS =
-			"";
+			"\x01\uFFFF\x01\x01\x01\x02\x03\uFFFF\x01\x04\x05\uFFFF\x01\x03";
 		private const string DFA2_specialS =
 			"\x0D\uFFFF}>";
 		private static readonly string[] DFA2_transitionS = {
+						"\x01\x02\x01\x03\x01\x04\x01\x01",
 						"",
 						"",
-						"",
-						"",
+						"\x01\x06\x04\uFFFF\x01\x05",
 						"\x01\x07",
 						"\x01\x08",
 						"",
 						"\x01\x09",
 						"\x01\x0A",
 						"\x01\x0B",
-						"",
-						"",
+						"\x01\x06\x01\x0C",
+						"\x01\x06\x01\x0C",
 						""
 		};
 
@@ -529,9 +529,9 @@ public class SimpleConfigParser : Parser
 			this.transition = DFA2_transition;
 		}
 	
-		public override string GetDescription()
+		public override string Description
 		{
-			return "28:0: setup_option : ( nodes_count_option | connectors_per_node_count_option | connection_option | init_state_option );";
+			get { return "28:0: setup_option : ( nodes_count_option | connectors_per_node_count_option | connection_option | init_state_option );"; }
 		}
 
 	}
