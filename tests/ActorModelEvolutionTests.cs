@@ -80,9 +80,17 @@ public class ActorModelEvolutionTests : RuleTestBase
             finalize;";
 
         Assert.Equal(new[] { "0", "1" }, Run(rule, "0", "0"));
+        Assert.Equal("", LoggedErrors);
+    }
 
-        Assert.Throws<System.ArgumentNullException>(() => Node("if (true) { string u; u = \"1\"; } onode_state = u;"));
-        Assert.Equal("line: 1. Local variable 'u' is undefined in this scope yet", LoggedErrors);
+    [Fact]
+    public void WordsThatStartWithAKeywordAreNames()
+    {
+        const string rule = "string iff; iff = \"1\"; // a comment\nint integer; integer = 4 / 2;\nif (integer == 2) { onode_state = iff; }";
+
+        Assert.Equal("1", Node(rule));
+        Assert.Equal("", LoggedErrors);
+        Assert.Equal("", SyntaxLog);
     }
 
     [Fact]

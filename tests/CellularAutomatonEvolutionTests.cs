@@ -87,5 +87,9 @@ public class CellularAutomatonEvolutionTests : RuleTestBase
         new Interpreter().Interprete("int a a = 1; finalize;");
 
         Assert.Equal("line 1:7 missing SEMI at 'a'", SyntaxLog.Trim());
+
+        new Interpreter().Interprete("onode_state = \"1\" $ ; finalize;");
+
+        Assert.Equal("line 1:19 no viable alternative at character '$'", SyntaxLog.Trim());
     }
 }

@@ -64,8 +64,8 @@ namespace ActorModel.Evolution
 					// Redirected only for the duration of parsing; the writer is disposed when the
 					// using block ends.
 					Console.SetError(debugSyntaxErrorsWriter);
-					// The runtime reports syntax errors to the recognizer's TraceDestination.
-					parser.TraceDestination = debugSyntaxErrorsWriter;
+					// The runtime reports syntax errors to a recognizer's TraceDestination.
+					lexer.TraceDestination = parser.TraceDestination = debugSyntaxErrorsWriter;
 
 					// Emits the body of the program into il and is expected to finish with the
 					// return of resultLocalVariable.

@@ -56,8 +56,8 @@ namespace CellularAutomaton.Evolution
                  {
                      var debugLogger = LogManager.GetLogger("debug.parsing");
                      Console.SetError(streamWriter);
-                     // The runtime reports syntax errors to the recognizer's TraceDestination.
-                     parser.TraceDestination = streamWriter;
+                     // The runtime reports syntax errors to a recognizer's TraceDestination.
+                     lexer.TraceDestination = parser.TraceDestination = streamWriter;
 
                      parser.evolutionFunction(il, debugLogger, resultStatesArray);
                  }
