@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using ActorModel.Evolution;
 using Xunit;
@@ -110,5 +111,34 @@ public class ActorModelEvolutionTests : RuleTestBase
             "line: 1. Cannot convert type 'System.String' to type 'System.Int32'.\n" +
             "line: 1. 'if' statement should be 'System.Boolean'-typed",
             LoggedErrors);
+    }
+
+    [Fact]
+    public void RuleWithUnmatchedOperandsOrUndefinedNamesIsLoggedAndParsedOn()
+    {
+        new Interpreter().Interprete("debug 1 + true; debug not 1; onode_state = y; z = \"1\"; finalize;");
+
+        Assert.Equal(
+            "line: 1. cannot evaluate 'Plus' with 'System.Int32' and 'System.Boolean'.\n" +
+            "line: 1. 'not' expression should be 'System.String'-typed or 'System.Boolean'-typed\n" +
+            "line: 1. Local variable 'y' is undefined in this scope yet\n" +
+            "line: 1. 'onode_state' expression should be 'System.String'-typed\n" +
+            "local variable 'z' is undefined in this scope yet.",
+            LoggedErrors);
+    }
+
+    [Fact]
+    public void DebugPrintsIntAndBoolValues()
+    {
+        Assert.Equal("3\nTrue\n", DebugOutput(() => Node("debug 1 + 2; debug true;")).Replace("\r", ""));
+    }
+
+    [Fact]
+    public void StandardErrorIsPutBackWhenParsingThrows()
+    {
+        var error = Console.Error;
+
+        Assert.ThrowsAny<ArgumentException>(() => new Interpreter().Interprete("debug 1[0:1]; finalize;"));
+        Assert.Same(error, Console.Error);
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using CellularAutomaton.Evolution;
@@ -34,6 +35,8 @@ public class CellularAutomatonEvolutionTests : RuleTestBase
         Assert.Equal("0110", Run(@"onode_state = ""01"" + ""10""; finalize;", "0")[0]);
         Assert.Equal("101", Run(@"onode_state = to_string (2 + 3); finalize;", "0")[0]);
         Assert.Equal("1", Run(@"if (""11"" substring ""0110"") { onode_state = ""1""; } finalize;", "0")[0]);
+        // An operator's left operand is the result of the operators before it.
+        Assert.Equal("1", Run(@"if (1 == 1 && true) { onode_state = ""1""; } finalize;", "0")[0]);
         Assert.Equal("", LoggedErrors);
 
         new Interpreter().Interprete(@"debug ""01"" + 1; finalize;");
@@ -44,6 +47,34 @@ public class CellularAutomatonEvolutionTests : RuleTestBase
 
         new Interpreter().Interprete(@"debug 2 * ""01""; finalize;");
         Assert.EndsWith("line: 1. Cannot convert 'System.Int32' to 'System.String'", LoggedErrors);
+    }
+
+    [Fact]
+    public void RuleWithUnmatchedOperandsOrUndefinedNamesIsLoggedAndParsedOn()
+    {
+        new Interpreter().Interprete(@"debug not 1; onode_state = y; z = ""1""; finalize;");
+
+        Assert.Equal(
+            "line: 1. 'not' expression should be 'System.String'-typed or 'System.Boolean'-typed\n" +
+            "line: 1. Local variable 'y' is undefined in this scope yet\n" +
+            "line: 1. 'onode_state' expression should be 'System.String'-typed\n" +
+            "local variable 'z' is undefined in this scope yet.",
+            LoggedErrors);
+    }
+
+    [Fact]
+    public void DebugPrintsIntAndBoolValues()
+    {
+        Assert.Equal("3\nTrue\n", DebugOutput(() => Run("debug 1 + 2; debug true; finalize;", "0")).Replace("\r", ""));
+    }
+
+    [Fact]
+    public void StandardErrorIsPutBackWhenParsingThrows()
+    {
+        var error = Console.Error;
+
+        Assert.ThrowsAny<ArgumentException>(() => new Interpreter().Interprete(@"debug ""1""[0:""1""]; finalize;"));
+        Assert.Same(error, Console.Error);
     }
 
     [Fact]

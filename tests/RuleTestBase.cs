@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Common.Logging;
@@ -30,6 +31,17 @@ public abstract class RuleTestBase : IDisposable
     protected static string SyntaxLog
     {
         get { return File.ReadAllText(Path.Combine("logs", "_debug.parsing.syntax.evollog")); }
+    }
+
+    // What a rule's debug statements print while it runs.
+    protected static string DebugOutput(Action run)
+    {
+        var output = new StringWriter();
+        var listener = new TextWriterTraceListener(output);
+        Trace.Listeners.Add(listener);
+        try { run(); } finally { Trace.Listeners.Remove(listener); }
+        listener.Flush();
+        return output.ToString();
     }
 
     public void Dispose()

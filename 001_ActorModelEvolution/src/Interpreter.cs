@@ -61,21 +61,24 @@ namespace ActorModel.Evolution
 				using (var debugSyntaxErrorsWriter = new StreamWriter(fileStream))
 				{
 					var log = LogManager.GetLogger("debug.parsing");
-					// Redirected only for the duration of parsing; the writer is disposed when the
-					// using block ends.
+					// Redirected only for the duration of parsing, and restored before the writer
+					// is disposed, also when parsing throws.
 					Console.SetError(debugSyntaxErrorsWriter);
 					// The runtime reports syntax errors to a recognizer's TraceDestination.
 					lexer.TraceDestination = parser.TraceDestination = debugSyntaxErrorsWriter;
 
-					// Emits the body of the program into il and is expected to finish with the
-					// return of resultLocalVariable.
-					parser.evolutionFunction(il, log, resultLocalVariable);
+					try
+					{
+						// Emits the body of the program into il and is expected to finish with the
+						// return of resultLocalVariable.
+						parser.evolutionFunction(il, log, resultLocalVariable);
+					}
+					finally
+					{
+						Console.SetError(stdErrorWriter);
+					}
 				}
 			}
-
-			// Restored after the writer is disposed; if parsing throws, this line is skipped and
-			// Console.Error still points at the disposed writer.
-			Console.SetError(stdErrorWriter);
 
 			var compiled = (Func<string, IEnumerable<string>, IEnumerable<string>>)interpreter.CreateDelegate(typeof(Func<string, IEnumerable<string>, IEnumerable<string>>));
 

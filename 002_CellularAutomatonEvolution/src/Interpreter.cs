@@ -59,12 +59,17 @@ namespace CellularAutomaton.Evolution
                      // The runtime reports syntax errors to a recognizer's TraceDestination.
                      lexer.TraceDestination = parser.TraceDestination = streamWriter;
 
-                     parser.evolutionFunction(il, debugLogger, resultStatesArray);
+                     try
+                     {
+                         parser.evolutionFunction(il, debugLogger, resultStatesArray);
+                     }
+                     finally
+                     {
+                         // Put back also when the parser throws, before the writer is disposed.
+                         Console.SetError(errWriter);
+                     }
                  }
              }
-             // This runs only when parsing returns normally; if the parser throws, standard error
-             // stays pointed at the disposed writer.
-             Console.SetError(errWriter);
 
              var handler = (Func<string, IEnumerable<string>, IEnumerable<string>>)method.CreateDelegate(typeof(Func<string, IEnumerable<string>, IEnumerable<string>>));
 

@@ -666,9 +666,10 @@ public class EvolutionParser : Parser
             	Match(input,SEMI,Follow._SEMI_in_assign_statement316); 
             	// The name is checked only after the whole statement has been parsed, so the value
             	// expression's IL has already been emitted by the time an undefined name is
-            	// logged.
+            	// logged; nothing is stored then.
             	if (!block_stack.Peek().inners.IsDefined(((iD4 != null)?iD4.Text:null))) {
             		evolutionFunction_stack.Peek().log.ErrorFormat("local variable \'{0}\' is undefined in this scope yet." , ((iD4 != null)?iD4.Text:null));
+            		return;
             	}
 
             	System.Reflection.Emit.LocalBuilder assignmentOperand_builder = block_stack.Peek().inners.ResolveBuilder(((iD4 != null)?iD4.Text:null));
@@ -1041,7 +1042,7 @@ public class EvolutionParser : Parser
 
             	    	  // The overload is looked up by operator name and the exact CLR types of
             	    	  // both operands. A combination with no matching method is logged as a
-            	    	  // type error.
+            	    	  // type error, no call is emitted and the left operand's type is kept.
             	    	  System.Reflection.MethodInfo operationMethodInfo = typeof(ActorModel.Evolution.Operations.Operations).GetMethod(this.low_priority_expression_stack.Peek().operation, new System.Type[] { first, last });
 
             	    	  if (operationMethodInfo == null)
@@ -1049,8 +1050,11 @@ public class EvolutionParser : Parser
             	
             	    	  // Both operand values are already on the stack, left first, so a static
             	    	  // call with two parameters consumes them and leaves the result.
-            	    	  evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
-            	    	  value = operationMethodInfo.ReturnType;
+            	    	  if (operationMethodInfo != null)
+            	    	  {
+            	    	  	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
+            	    	  	value = operationMethodInfo.ReturnType;
+            	    	  }
             	    	
             	}
 
@@ -1234,8 +1238,11 @@ public class EvolutionParser : Parser
             	    	  if (operationMethodInfo == null)
             	    		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. cannot evaluate \'{1}\' with \'{2}\' and \'{3}\'.", this.lower_middle_priority_expression_stack.Peek().line, this.lower_middle_priority_expression_stack.Peek().operation, first, last);
             		
-            	    	  evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
-            	    	  value = operationMethodInfo.ReturnType;
+            	    	  if (operationMethodInfo != null)
+            	    	  {
+            	    	  	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
+            	    	  	value = operationMethodInfo.ReturnType;
+            	    	  }
             	    	
             	}
 
@@ -1435,8 +1442,11 @@ public class EvolutionParser : Parser
             	    	  if (operationMethodInfo == null)
             	    		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. cannot evaluate \'{1}\' with \'{2}\' and \'{3}\'.", this.middle_priority_expression_stack.Peek().line, this.middle_priority_expression_stack.Peek().operation, first, last);
 
-            	    	  evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
-            	    	  value = operationMethodInfo.ReturnType;
+            	    	  if (operationMethodInfo != null)
+            	    	  {
+            	    	  	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
+            	    	  	value = operationMethodInfo.ReturnType;
+            	    	  }
             	    	
             	}
 
@@ -1620,8 +1630,11 @@ public class EvolutionParser : Parser
             	      	  if (operationMethodInfo == null)
             	    		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. cannot evaluate \'{1}\' with \'{2}\' and \'{3}\'.", this.high_priority_expression_stack.Peek().line, this.high_priority_expression_stack.Peek().operation, first, last);
 
-            	      	  evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
-            		  	  value = operationMethodInfo.ReturnType;
+            	      	  if (operationMethodInfo != null)
+            	      	  {
+            	      	  	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
+            	      	  	value = operationMethodInfo.ReturnType;
+            	      	  }
             		    	
             	}
 
@@ -1784,13 +1797,18 @@ public class EvolutionParser : Parser
                     	state._fsp--;
 
                     	// NOT accepts a string or a bool operand. The Operations.Not overload for
-                    	// that type decides the result type.
+                    	// that type decides the result type; with no overload (logged) no call is
+                    	// emitted and the operand's type is kept, as for the other unary operators.
                     	if (atom_temp29 != typeof(string) && atom_temp29 != typeof(bool)) {
                     		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' expression should be \'{2}\'-typed or \'{3}\'-typed", ((NOT30 != null)?NOT30.Line:0), ((NOT30 != null)?NOT30.Text:null), typeof(string), typeof(bool));
                     	}
                     	System.Reflection.MethodInfo notMethodInfo = typeof(ActorModel.Evolution.Operations.Operations).GetMethod("Not", new System.Type[] { atom_temp29 });
-                    	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, notMethodInfo);
-                    	value = notMethodInfo.ReturnType;
+                    	value = atom_temp29;
+                    	if (notMethodInfo != null)
+                    	{
+                    		evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, notMethodInfo);
+                    		value = notMethodInfo.ReturnType;
+                    	}
                     	
 
                     }
@@ -1807,8 +1825,12 @@ public class EvolutionParser : Parser
                     		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' expression should be \'{2}\'-typed", ((TO_STRING32 != null)?TO_STRING32.Line:0), ((TO_STRING32 != null)?TO_STRING32.Text:null), typeof(int));
                     	}
                     	System.Reflection.MethodInfo asStringMethodInfo = typeof(ActorModel.Evolution.Operations.Operations).GetMethod("AsString", new System.Type[] { atom_temp31 });
-                    	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, asStringMethodInfo);
-                    	value = asStringMethodInfo.ReturnType;
+                    	value = atom_temp31;
+                    	if (asStringMethodInfo != null)
+                    	{
+                    		evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, asStringMethodInfo);
+                    		value = asStringMethodInfo.ReturnType;
+                    	}
                     	
 
                     }
@@ -1825,8 +1847,12 @@ public class EvolutionParser : Parser
                     		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' expression should be \'{2}\'-typed", ((TO_NUMBER34 != null)?TO_NUMBER34.Line:0), ((TO_NUMBER34 != null)?TO_NUMBER34.Text:null), typeof(string));
                     	}
                     	System.Reflection.MethodInfo asNumberMethodInfo = typeof(ActorModel.Evolution.Operations.Operations).GetMethod("AsNumber", new System.Type[] { atom_temp33 });
-                    	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, asNumberMethodInfo);
-                    	value = asNumberMethodInfo.ReturnType;
+                    	value = atom_temp33;
+                    	if (asNumberMethodInfo != null)
+                    	{
+                    		evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, asNumberMethodInfo);
+                    		value = asNumberMethodInfo.ReturnType;
+                    	}
 
                     }
                     break;
@@ -1842,8 +1868,12 @@ public class EvolutionParser : Parser
                     		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' expression should be \'{2}\'-typed", ((INVERSE36 != null)?INVERSE36.Line:0), ((INVERSE36 != null)?INVERSE36.Text:null), typeof(string));
                     	}
                     	System.Reflection.MethodInfo inverseMethodInfo = typeof(ActorModel.Evolution.Operations.Operations).GetMethod("Inverse", new System.Type[] { atom_temp35 });
-                    	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, inverseMethodInfo);
-                    	value = inverseMethodInfo.ReturnType;
+                    	value = atom_temp35;
+                    	if (inverseMethodInfo != null)
+                    	{
+                    		evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, inverseMethodInfo);
+                    		value = inverseMethodInfo.ReturnType;
+                    	}
 
                     }
                     break;
@@ -1859,8 +1889,12 @@ public class EvolutionParser : Parser
                     		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' expression should be \'{2}\'-typed", ((LENGTH38 != null)?LENGTH38.Line:0), ((LENGTH38 != null)?LENGTH38.Text:null), typeof(string));
                     	}
                     	System.Reflection.MethodInfo getLenthMethodInfo = typeof(ActorModel.Evolution.Operations.Operations).GetMethod("GetLenth", new System.Type[] { atom_temp37 });
-                    	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, getLenthMethodInfo);
-                    	value = getLenthMethodInfo.ReturnType;
+                    	value = atom_temp37;
+                    	if (getLenthMethodInfo != null)
+                    	{
+                    		evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, getLenthMethodInfo);
+                    		value = getLenthMethodInfo.ReturnType;
+                    	}
 
                     }
                     break;
@@ -1895,14 +1929,19 @@ public class EvolutionParser : Parser
                 case 9 :
                     {
                     	ID44=(IToken)Match(input,ID,Follow._ID_in_atom1034); 
-                    	// An undefined name is logged, and the lookup below still runs.
+                    	// An undefined name is logged and loads nothing; it is typed object, so the
+                    	// expression around it is still checked.
                     	if (!block_stack.Peek().inners.IsDefined(((ID44 != null)?ID44.Text:null))) {
                     		evolutionFunction_stack.Peek().log.ErrorFormat("line: {1}. Local variable \'{0}\' is undefined in this scope yet", ((ID44 != null)?ID44.Text:null), ((ID44 != null)?ID44.Line:0));
                     	}
 
                     	System.Reflection.Emit.LocalBuilder localBuilder = block_stack.Peek().inners.ResolveBuilder(((ID44 != null)?ID44.Text:null));
-                    	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Ldloc, localBuilder);
-                    	value = localBuilder.LocalType;
+                    	value = typeof(object);
+                    	if (localBuilder != null)
+                    	{
+                    		evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Ldloc, localBuilder);
+                    		value = localBuilder.LocalType;
+                    	}
 
                     }
                     break;

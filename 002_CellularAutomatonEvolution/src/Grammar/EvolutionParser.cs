@@ -744,10 +744,13 @@ public class EvolutionParser : Parser {
 
             	Match(input,SEMI,Follow._SEMI_in_assign_statement316); 
 
-            	        	// Uses the scope-chain lookup (IsDefined). An undefined name is only
-            	        	// logged, and ResolveBuilder is still called on the next line.
+            	        	// Uses the scope-chain lookup (IsDefined). An undefined name is logged,
+            	        	// and nothing is stored.
             	        	if (!block_stack.Peek().inners.IsDefined((ID5 != null ? ID5.Text : null)))
+            	        	{
             	        		((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("local variable '{0}' is undefined in this scope yet.", (ID5 != null ? ID5.Text : null));
+            	        		return;
+            	        	}
 
             	        	System.Reflection.Emit.LocalBuilder ls = block_stack.Peek().inners.ResolveBuilder((ID5 != null ? ID5.Text : null));
             	        	// Requires exact type equality. There is no implicit conversion
@@ -1065,8 +1068,8 @@ public class EvolutionParser : Parser {
             // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:254:2: e1= high_priority_expression ( ( PLUS |+ MINUS |+ OR |+ AND |+ MORE |+ LESS |+ EQUALS |+ NOT_EQUALS |+ BITWISE_AND |+ BITWISE_OR |+ XOR |+ SUBSTRING |+ MODULO |+ MIN |+ MAX ) e2= high_priority_expression )*
             {
             	PushFollow(Follow._high_priority_expression_in_low_priority_expression477);
-            	// The left operand's type (e1) is the reference type for the overload lookups of
-            	// every operator in this expression.
+            	// The left operand's type (e1) is the reference type for the overload lookup of
+            	// the next operator; after each operator it is that operator's result type.
             	e1 = high_priority_expression();
             	state._fsp--;
 
@@ -1356,7 +1359,8 @@ public class EvolutionParser : Parser {
             			    	}
 
             			    	// The overload chosen above takes two operands of the left operand's
-            			    	// type, so a right operand of another type is a type error.
+            			    	// type, so a right operand of another type is a type error, for
+            			    	// which no call is emitted.
             			    	PushFollow(Follow._high_priority_expression_in_low_priority_expression752);
             			    	e2 = high_priority_expression();
             			    	state._fsp--;
@@ -1410,10 +1414,11 @@ public class EvolutionParser : Parser {
             			    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. cannot evaluate '{1}' with '{2}' and '{3}'.", op.Line, op.Text, e1, e2);
             			    	else
             			    		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
-            			    	if (((low_priority_expression_scope)low_priority_expression_stack.Peek()).method != default(System.Reflection.MethodInfo))
+            			    	if (((low_priority_expression_scope)low_priority_expression_stack.Peek()).method != default(System.Reflection.MethodInfo) && e2 == e1)
             			    	{
             			    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method);
             			    	}
+            			    	e1 = type;
 
             			    }
             			    break;
@@ -1699,13 +1704,19 @@ public class EvolutionParser : Parser {
 
                     	    	    	// NOT accepts string or bool. Both are routed to an
                     	    	    	// Operations.Not overload chosen by the operand type, and
-                    	    	    	// the result type comes from that overload.
+                    	    	    	// the result type comes from that overload; with no overload
+                    	    	    	// (logged) no call is emitted and the operand's type is kept,
+                    	    	    	// as for the other unary operators.
                     	    	    	if (e != typeof(string) && e != typeof(bool))
                     	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed or '{3}'-typed", (NOT13 != null ? NOT13.Line : 0), (NOT13 != null ? NOT13.Text : null), typeof(string), typeof(bool));
 
                     	    	    	System.Reflection.MethodInfo not = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Not", new System.Type[]{e});
-                    	    	    	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, not);
-                    	    	    	type = not.ReturnType;
+                    	    	    	type = e;
+                    	    	    	if (not != null)
+                    	    	    	{
+                    	    	    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, not);
+                    	    	    		type = not.ReturnType;
+                    	    	    	}
 
                     	    	    
 
@@ -1727,8 +1738,12 @@ public class EvolutionParser : Parser {
                     	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (TO_STRING14 != null ? TO_STRING14.Line : 0), (TO_STRING14 != null ? TO_STRING14.Text : null), typeof(int));
 
                     	    	    	System.Reflection.MethodInfo asString = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("AsString", new System.Type[]{e});
-                    	    	    	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, asString);
-                    	    	    	type = asString.ReturnType;
+                    	    	    	type = e;
+                    	    	    	if (asString != null)
+                    	    	    	{
+                    	    	    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, asString);
+                    	    	    		type = asString.ReturnType;
+                    	    	    	}
 
 
 
@@ -1747,8 +1762,12 @@ public class EvolutionParser : Parser {
                     	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (TO_NUMBER15 != null ? TO_NUMBER15.Line : 0), (TO_NUMBER15 != null ? TO_NUMBER15.Text : null), typeof(string));
 
                     	    	    	System.Reflection.MethodInfo asNumber = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("AsNumber", new System.Type[]{e});
-                    	    	    	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, asNumber);
-                    	    	    	type = asNumber.ReturnType;
+                    	    	    	type = e;
+                    	    	    	if (asNumber != null)
+                    	    	    	{
+                    	    	    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, asNumber);
+                    	    	    		type = asNumber.ReturnType;
+                    	    	    	}
                     	       
 
 
@@ -1767,8 +1786,12 @@ public class EvolutionParser : Parser {
                     	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (INVERSE16 != null ? INVERSE16.Line : 0), (INVERSE16 != null ? INVERSE16.Text : null), typeof(string));
 
                     	    	    	System.Reflection.MethodInfo inverse = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Inverse", new System.Type[]{e});
-                    	    	    	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, inverse);
-                    	    	    	type = inverse.ReturnType;
+                    	    	    	type = e;
+                    	    	    	if (inverse != null)
+                    	    	    	{
+                    	    	    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, inverse);
+                    	    	    		type = inverse.ReturnType;
+                    	    	    	}
                     	       
 
 
@@ -1789,8 +1812,12 @@ public class EvolutionParser : Parser {
                     	    	    	// This looks up a method named "GetLenth" on Operations,
                     	    	    	// with the spelling exactly as written.
                     	    	    	System.Reflection.MethodInfo lenth = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("GetLenth", new System.Type[]{e});
-                    	    	    	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, lenth);
-                    	    	    	type = lenth.ReturnType;
+                    	    	    	type = e;
+                    	    	    	if (lenth != null)
+                    	    	    	{
+                    	    	    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, lenth);
+                    	    	    		type = lenth.ReturnType;
+                    	    	    	}
                     	       
 
 
@@ -1835,10 +1862,15 @@ public class EvolutionParser : Parser {
                     	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {1}. Local variable '{0}' is undefined in this scope yet", (ID19 != null ? ID19.Text : null), (ID19 != null ? ID19.Line : 0));
 
                     			// A local is read with Ldloc, and the atom's type is the declared
-                    			// type of the local.
+                    			// type of the local. An undefined name loads nothing and is typed
+                    			// object, so the expression around it is still checked.
                     			System.Reflection.Emit.LocalBuilder localBuilder = block_stack.Peek().inners.ResolveBuilder((ID19 != null ? ID19.Text : null));
-                    			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, localBuilder);
-                    			type = localBuilder.LocalType;
+                    			type = typeof(object);
+                    			if (localBuilder != null)
+                    			{
+                    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, localBuilder);
+                    				type = localBuilder.LocalType;
+                    			}
                     	    
 
                     }
