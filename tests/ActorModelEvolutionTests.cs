@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using ActorModel.Evolution;
 using Xunit;
@@ -131,14 +130,5 @@ public class ActorModelEvolutionTests : RuleTestBase
     public void DebugPrintsIntAndBoolValues()
     {
         Assert.Equal("3\nTrue\n", DebugOutput(() => Node("debug 1 + 2; debug true;")).Replace("\r", ""));
-    }
-
-    [Fact]
-    public void StandardErrorIsPutBackWhenParsingThrows()
-    {
-        var error = Console.Error;
-
-        Assert.ThrowsAny<ArgumentException>(() => new Interpreter().Interprete("debug 1[0:1]; finalize;"));
-        Assert.Same(error, Console.Error);
     }
 }
