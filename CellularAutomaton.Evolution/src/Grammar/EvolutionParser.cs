@@ -168,9 +168,9 @@ public class EvolutionParser : Parser {
         evolutionFunction_stack.Push(new evolutionFunction_scope());
 
         
-        	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen = generator;
-        	((evolutionFunction_scope)evolutionFunction_stack.Peek()).log = logger;
-        	((evolutionFunction_scope)evolutionFunction_stack.Peek()).statesBuilder = states;
+        	evolutionFunction_stack.Peek().ilGen = generator;
+        	evolutionFunction_stack.Peek().log = logger;
+        	evolutionFunction_stack.Peek().statesBuilder = states;
         
         
         try 
@@ -226,10 +226,10 @@ public class EvolutionParser : Parser {
         // Each block starts with an empty table and then copies the enclosing block's entries in.
         // Declarations made here are visible in nested blocks but not after this block ends.
         block_stack.Push(new block_scope());
-        ((block_scope)block_stack.Peek()).inners = new CellularAutomaton.Evolution.SemanticAnalyzing.ReferenceTable();
+        block_stack.Peek().inners = new CellularAutomaton.Evolution.SemanticAnalyzing.ReferenceTable();
         	// The outermost block is called with null, so it sees no inherited names.
         	if (uppers != null)
-        		((block_scope)block_stack.Peek()).inners.MergeWith(uppers);       
+        		block_stack.Peek().inners.MergeWith(uppers);       
 
         
         try 
@@ -475,8 +475,8 @@ public class EvolutionParser : Parser {
             	// array, index, value when Stelem_Ref runs.
             	ONODE_STATE1=(IToken)Match(input,ONODE_STATE,Follow._ONODE_STATE_in_assign_outer_node_state_statement157);   
 
-            	        ((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, ((evolutionFunction_scope)evolutionFunction_stack.Peek()).statesBuilder);
-            	        ((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_0);                        
+            	        evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, evolutionFunction_stack.Peek().statesBuilder);
+            	        evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_0);                        
 
             	Match(input,ASSIGN,Follow._ASSIGN_in_assign_outer_node_state_statement162);
             	PushFollow(Follow._expression_in_assign_outer_node_state_statement168);
@@ -488,8 +488,8 @@ public class EvolutionParser : Parser {
             			// A type mismatch is only logged. Stelem_Ref is still emitted, so whether
             			// compilation is rejected depends on how the caller treats logged errors.
             			if (expression2 != typeof(string))
-            			    ((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (ONODE_STATE1 != null ? ONODE_STATE1.Line : 0), (ONODE_STATE1 != null ? ONODE_STATE1.Text : null), typeof(string));
-            	            ((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Stelem_Ref);
+            			    evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (ONODE_STATE1 != null ? ONODE_STATE1.Line : 0), (ONODE_STATE1 != null ? ONODE_STATE1.Text : null), typeof(string));
+            	            evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Stelem_Ref);
 
             	    	        
 
@@ -525,7 +525,7 @@ public class EvolutionParser : Parser {
             	// Stelem_Ref expects.
             	OCONNECTOR_STATE3=(IToken)Match(input,OCONNECTOR_STATE,Follow._OCONNECTOR_STATE_in_assign_outer_connector_state_statement182);   
 
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, ((evolutionFunction_scope)evolutionFunction_stack.Peek()).statesBuilder);                        
+            			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, evolutionFunction_stack.Peek().statesBuilder);                        
 
             	Match(input,LEFT_BRACKET,Follow._LEFT_BRACKET_in_assign_outer_connector_state_statement187);
             	PushFollow(Follow._expression_in_assign_outer_connector_state_statement193);
@@ -536,12 +536,12 @@ public class EvolutionParser : Parser {
             			// The index type is checked after its IL has already been emitted. The
             			// error is only logged and emission continues.
             			if (e1 != typeof(int))
-            				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' position part of the expression should be '{2}'-typed", (OCONNECTOR_STATE3 != null ? OCONNECTOR_STATE3.Line : 0), (OCONNECTOR_STATE3 != null ? OCONNECTOR_STATE3.Text : null), typeof(int));
+            				evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' position part of the expression should be '{2}'-typed", (OCONNECTOR_STATE3 != null ? OCONNECTOR_STATE3.Line : 0), (OCONNECTOR_STATE3 != null ? OCONNECTOR_STATE3.Text : null), typeof(int));
 
 
 
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_1);
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Add);
+            			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_1);
+            			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Add);
 
             			
 
@@ -559,10 +559,10 @@ public class EvolutionParser : Parser {
             			// As in the node-state write, a non-string value is logged and Stelem_Ref
             			// is still emitted.
             			if (e2 != typeof(string))
-            				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (OCONNECTOR_STATE3 != null ? OCONNECTOR_STATE3.Line : 0), (OCONNECTOR_STATE3 != null ? OCONNECTOR_STATE3.Text : null), typeof(string));
+            				evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (OCONNECTOR_STATE3 != null ? OCONNECTOR_STATE3.Line : 0), (OCONNECTOR_STATE3 != null ? OCONNECTOR_STATE3.Text : null), typeof(string));
 
 
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Stelem_Ref);
+            			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Stelem_Ref);
 
             		 
 
@@ -603,8 +603,8 @@ public class EvolutionParser : Parser {
             			// stack. An int or bool finds WriteLine(object), so it is boxed first.
             			System.Reflection.MethodInfo debugMethodInfo = typeof(System.Diagnostics.Debug).GetMethod("WriteLine", new System.Type[]{ex});
             			if (ex.IsValueType)
-            				((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Box, ex);
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, debugMethodInfo);
+            				evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Box, ex);
+            			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, debugMethodInfo);
             		
 
             }
@@ -637,7 +637,7 @@ public class EvolutionParser : Parser {
 
             			// The label is defined before the condition but marked only after the
             			// body, so a false condition skips the whole body.
-            			System.Reflection.Emit.Label lbFalse = ((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.DefineLabel(); 
+            			System.Reflection.Emit.Label lbFalse = evolutionFunction_stack.Peek().ilGen.DefineLabel(); 
 
 
             	Match(input,LEFT_PAREN,Follow._LEFT_PAREN_in_if_statement245);
@@ -651,10 +651,10 @@ public class EvolutionParser : Parser {
             			// Both bool and int conditions are accepted, because Brfalse branches on
             			// zero/false for either. The message names only bool.
             			if (con != typeof(bool) && con != typeof(int))
-            				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' statement should be '{2}'-typed", (IF4 != null ? IF4.Line : 0), (IF4 != null ? IF4.Text : null), typeof(bool));
+            				evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' statement should be '{2}'-typed", (IF4 != null ? IF4.Line : 0), (IF4 != null ? IF4.Text : null), typeof(bool));
 
 
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Brfalse, lbFalse);                        
+            			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Brfalse, lbFalse);                        
 
             	Match(input,LEFT_BRACE,Follow._LEFT_BRACE_in_if_statement259);
             	PushFollow(Follow._block_in_if_statement261);
@@ -665,7 +665,7 @@ public class EvolutionParser : Parser {
 
             	Match(input,RIGHT_BRACE,Follow._RIGHT_BRACE_in_if_statement265); 
 
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.MarkLabel(lbFalse);
+            			evolutionFunction_stack.Peek().ilGen.MarkLabel(lbFalse);
 
             		
 
@@ -695,7 +695,7 @@ public class EvolutionParser : Parser {
         
 
         
-        	((assign_statement_scope)assign_statement_stack.Peek()).isSubstringAssign = false;
+        	assign_statement_stack.Peek().isSubstringAssign = false;
 
         
         try 
@@ -719,7 +719,7 @@ public class EvolutionParser : Parser {
             	    case 1 :
             	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:169:3: LEFT_BRACKET ex1= expression COLON ex2= expression RIGHT_BRACKET
             	        {
-            	        	((assign_statement_scope)assign_statement_stack.Peek()).isSubstringAssign = true;	
+            	        	assign_statement_stack.Peek().isSubstringAssign = true;	
             	        	Match(input,LEFT_BRACKET,Follow._LEFT_BRACKET_in_assign_statement288);
             	        	PushFollow(Follow._expression_in_assign_statement294);
             	        	ex1 = expression();
@@ -748,7 +748,7 @@ public class EvolutionParser : Parser {
             	        	// and nothing is stored.
             	        	if (!block_stack.Peek().inners.IsDefined((ID5 != null ? ID5.Text : null)))
             	        	{
-            	        		((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("local variable '{0}' is undefined in this scope yet.", (ID5 != null ? ID5.Text : null));
+            	        		evolutionFunction_stack.Peek().log.ErrorFormat("local variable '{0}' is undefined in this scope yet.", (ID5 != null ? ID5.Text : null));
             	        		return;
             	        	}
 
@@ -756,22 +756,22 @@ public class EvolutionParser : Parser {
             	        	// Requires exact type equality. There is no implicit conversion
             	        	// between int, string and bool.
             	        	if(ls.LocalType != rs)
-            	                ((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {2}. Cannot convert type '{0}' to type '{1}'.", ls.LocalType, rs, (ASSIGN6 != null ? ASSIGN6.Line : 0));
+            	                evolutionFunction_stack.Peek().log.ErrorFormat("line: {2}. Cannot convert type '{0}' to type '{1}'.", ls.LocalType, rs, (ASSIGN6 != null ? ASSIGN6.Line : 0));
 
 
             	        	// For "x[a:b] = v" the stack already holds a, b and v, and the
             	        	// variable's current value is pushed last. The order matches
             	        	// ReplaceSubstring's (int, int, string, string) parameter list, and
             	        	// its result is what gets stored back.
-            	        	if (((assign_statement_scope)assign_statement_stack.Peek()).isSubstringAssign)
+            	        	if (assign_statement_stack.Peek().isSubstringAssign)
             	        	{
-            	        		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, ls);
+            	        		evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, ls);
             	        		System.Reflection.MethodInfo mi = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("ReplaceSubstring", new System.Type[]{typeof(int), typeof(int), typeof(string), typeof(string)});
-            	        		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, mi);
+            	        		evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, mi);
             	        	}
 
             	   	
-            	        	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Stloc, ls);
+            	        	evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Stloc, ls);
 
             	    	        
 
@@ -816,7 +816,7 @@ public class EvolutionParser : Parser {
             	        	// assignments use IsDefined. The two checks differ by design of the
             	        	// reference table.
             	        	if (block_stack.Peek().inners.IsDefinedLocal((ID7 != null ? ID7.Text : null)))
-            	        		((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {1}. Local variable '{0}' is already defined.", (ID7 != null ? ID7.Text : null), (ID7 != null ? ID7.Line : 0));
+            	        		evolutionFunction_stack.Peek().log.ErrorFormat("line: {1}. Local variable '{0}' is already defined.", (ID7 != null ? ID7.Text : null), (ID7 != null ? ID7.Line : 0));
 
 
             			    string varName = (ID7 != null ? ID7.Text : null);
@@ -824,7 +824,7 @@ public class EvolutionParser : Parser {
 
             	        	// The IL local is declared and registered even after a redefinition
             	        	// error has been logged.
-            	        	System.Reflection.Emit.LocalBuilder variable = ((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.DeclareLocal(varType);
+            	        	System.Reflection.Emit.LocalBuilder variable = evolutionFunction_stack.Peek().ilGen.DeclareLocal(varType);
             	        	block_stack.Peek().inners.AddLocal(new CellularAutomaton.Evolution.SemanticAnalyzing.LocalVariable(varName, varType, variable));
 
             	    	        
@@ -935,8 +935,8 @@ public class EvolutionParser : Parser {
 
             			// The label is marked before the condition is emitted, so the back-branch
             			// at the end of the body re-evaluates the condition on every iteration.
-            			System.Reflection.Emit.Label lbBody = ((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.DefineLabel();
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.MarkLabel(lbBody);
+            			System.Reflection.Emit.Label lbBody = evolutionFunction_stack.Peek().ilGen.DefineLabel();
+            			evolutionFunction_stack.Peek().ilGen.MarkLabel(lbBody);
 
 
             	Match(input,LEFT_PAREN,Follow._LEFT_PAREN_in_while_loop_statement392);
@@ -949,12 +949,12 @@ public class EvolutionParser : Parser {
 
             			// Like if, int conditions are accepted, and Brfalse treats zero as false.
             			if (ex != typeof(bool) && ex != typeof(int))
-            				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' statement should be '{2}'-typed", (WHILE9 != null ? WHILE9.Line : 0), (WHILE9 != null ? WHILE9.Text : null), typeof(bool));
+            				evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' statement should be '{2}'-typed", (WHILE9 != null ? WHILE9.Line : 0), (WHILE9 != null ? WHILE9.Text : null), typeof(bool));
 
             			// The exit label is placed after the back-branch. A false condition
             			// therefore leaves the loop without running the body.
-            			System.Reflection.Emit.Label lbOut = ((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.DefineLabel();
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Brfalse, lbOut);                        
+            			System.Reflection.Emit.Label lbOut = evolutionFunction_stack.Peek().ilGen.DefineLabel();
+            			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Brfalse, lbOut);                        
 
             	Match(input,LEFT_BRACE,Follow._LEFT_BRACE_in_while_loop_statement406);
             	PushFollow(Follow._block_in_while_loop_statement408);
@@ -963,8 +963,8 @@ public class EvolutionParser : Parser {
 
             	Match(input,RIGHT_BRACE,Follow._RIGHT_BRACE_in_while_loop_statement412); 
 
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Br, lbBody);
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.MarkLabel(lbOut);
+            			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Br, lbBody);
+            			evolutionFunction_stack.Peek().ilGen.MarkLabel(lbOut);
 
             		
 
@@ -995,8 +995,8 @@ public class EvolutionParser : Parser {
             	Match(input,FINALIZE,Follow._FINALIZE_in_finalize_statement427); 
             	Match(input,SEMI,Follow._SEMI_in_finalize_statement429); 
 
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, ((evolutionFunction_scope)evolutionFunction_stack.Peek()).statesBuilder);
-            			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ret);
+            			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, evolutionFunction_stack.Peek().statesBuilder);
+            			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ret);
             		
 
             }
@@ -1107,7 +1107,7 @@ public class EvolutionParser : Parser {
             			    	// the two bound types. The call consumes the operand and both
             			    	// bounds and replaces them with its result.
             			    	System.Reflection.MethodInfo substring = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Substring", new System.Type[]{e1, ex1, ex2});
-            			    	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, substring);
+            			    	evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, substring);
 
             			    }
             			    break;
@@ -1236,7 +1236,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:256:10: PLUS
             			    	        {
             			    	        	Match(input,PLUS,Follow._PLUS_in_low_priority_expression516); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Plus", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Plus", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1244,7 +1244,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:259:5: MINUS
             			    	        {
             			    	        	Match(input,MINUS,Follow._MINUS_in_low_priority_expression533); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Minus", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Minus", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1252,7 +1252,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:262:5: OR
             			    	        {
             			    	        	Match(input,OR,Follow._OR_in_low_priority_expression549); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Or", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Or", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1260,7 +1260,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:266:5: AND
             			    	        {
             			    	        	Match(input,AND,Follow._AND_in_low_priority_expression565); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("And", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("And", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1268,7 +1268,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:270:7: MORE
             			    	        {
             			    	        	Match(input,MORE,Follow._MORE_in_low_priority_expression581); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("More", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("More", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1276,7 +1276,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:274:7: LESS
             			    	        {
             			    	        	Match(input,LESS,Follow._LESS_in_low_priority_expression597); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Less", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Less", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1287,7 +1287,7 @@ public class EvolutionParser : Parser {
             			    	        	// parameters of the operand type on the Operations
             			    	        	// class.
             			    	        	Match(input,EQUALS,Follow._EQUALS_in_low_priority_expression613); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Equals", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Equals", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1295,7 +1295,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:282:7: NOT_EQUALS
             			    	        {
             			    	        	Match(input,NOT_EQUALS,Follow._NOT_EQUALS_in_low_priority_expression629); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("NotEquals", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("NotEquals", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1303,7 +1303,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:286:7: BITWISE_AND
             			    	        {
             			    	        	Match(input,BITWISE_AND,Follow._BITWISE_AND_in_low_priority_expression645); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Intersect", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Intersect", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1311,7 +1311,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:290:7: BITWISE_OR
             			    	        {
             			    	        	Match(input,BITWISE_OR,Follow._BITWISE_OR_in_low_priority_expression661); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Union", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Union", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1319,7 +1319,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:294:7: XOR
             			    	        {
             			    	        	Match(input,XOR,Follow._XOR_in_low_priority_expression677); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Xor", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Xor", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1327,7 +1327,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:298:7: SUBSTRING
             			    	        {
             			    	        	Match(input,SUBSTRING,Follow._SUBSTRING_in_low_priority_expression693); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("IsSubstring", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("IsSubstring", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1335,7 +1335,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:302:7: MODULO
             			    	        {
             			    	        	Match(input,MODULO,Follow._MODULO_in_low_priority_expression709); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Modulo", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Modulo", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1343,7 +1343,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:306:7: MIN
             			    	        {
             			    	        	Match(input,MIN,Follow._MIN_in_low_priority_expression725); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Min", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Min", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1351,7 +1351,7 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:310:7: MAX
             			    	        {
             			    	        	Match(input,MAX,Follow._MAX_in_low_priority_expression741); 
-            			    	        	((low_priority_expression_scope)low_priority_expression_stack.Peek()).method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Max", new System.Type[]{e1, e1});
+            			    	        	low_priority_expression_stack.Peek().method = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Max", new System.Type[]{e1, e1});
 
             			    	        }
             			    	        break;
@@ -1394,7 +1394,7 @@ public class EvolutionParser : Parser {
 
             			    			    	Match(input,RIGHT_BRACKET,Follow._RIGHT_BRACKET_in_low_priority_expression771);
             			    			    	System.Reflection.MethodInfo substringMethod = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Substring", new System.Type[]{e1, ex1, ex2});
-            			    			    	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, substringMethod);
+            			    			    	evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, substringMethod);
 
             			    			    }
             			    			    break;
@@ -1410,13 +1410,13 @@ public class EvolutionParser : Parser {
             			    	// The operator call is emitted after both operands (and any
             			    	// slices) are on the stack, so "a + b" compiles to load a, load b,
             			    	// call Plus.
-            			    	if (((low_priority_expression_scope)low_priority_expression_stack.Peek()).method == null || e2 != e1)
-            			    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. cannot evaluate '{1}' with '{2}' and '{3}'.", op.Line, op.Text, e1, e2);
+            			    	if (low_priority_expression_stack.Peek().method == null || e2 != e1)
+            			    		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. cannot evaluate '{1}' with '{2}' and '{3}'.", op.Line, op.Text, e1, e2);
             			    	else
-            			    		type = ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method.ReturnType;
-            			    	if (((low_priority_expression_scope)low_priority_expression_stack.Peek()).method != default(System.Reflection.MethodInfo) && e2 == e1)
+            			    		type = low_priority_expression_stack.Peek().method.ReturnType;
+            			    	if (low_priority_expression_stack.Peek().method != default(System.Reflection.MethodInfo) && e2 == e1)
             			    	{
-            			    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, ((low_priority_expression_scope)low_priority_expression_stack.Peek()).method);
+            			    		evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, low_priority_expression_stack.Peek().method);
             			    	}
             			    	e1 = type;
 
@@ -1517,8 +1517,8 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:346:5: MULT
             			    	        {
             			    	        	MULT10=(IToken)Match(input,MULT,Follow._MULT_in_high_priority_expression811); 
-            			    	        	((high_priority_expression_scope)high_priority_expression_stack.Peek()).code = System.Reflection.Emit.OpCodes.Mul;
-            			    	        										((high_priority_expression_scope)high_priority_expression_stack.Peek()).line = (MULT10 != null ? MULT10.Line : 0);
+            			    	        	high_priority_expression_stack.Peek().code = System.Reflection.Emit.OpCodes.Mul;
+            			    	        										high_priority_expression_stack.Peek().line = (MULT10 != null ? MULT10.Line : 0);
 
             			    	        }
             			    	        break;
@@ -1526,8 +1526,8 @@ public class EvolutionParser : Parser {
             			    	        // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:349:7: DIV
             			    	        {
             			    	        	DIV11=(IToken)Match(input,DIV,Follow._DIV_in_high_priority_expression817); 
-            			    	        	((high_priority_expression_scope)high_priority_expression_stack.Peek()).code = System.Reflection.Emit.OpCodes.Div;
-            			    	        							((high_priority_expression_scope)high_priority_expression_stack.Peek()).line = (DIV11 != null ? DIV11.Line : 0);
+            			    	        	high_priority_expression_stack.Peek().code = System.Reflection.Emit.OpCodes.Div;
+            			    	        							high_priority_expression_stack.Peek().line = (DIV11 != null ? DIV11.Line : 0);
 
             			    	        }
             			    	        break;
@@ -1541,8 +1541,8 @@ public class EvolutionParser : Parser {
             			    	// Both sides must have identical types. A mismatch is logged, and
             			    	// the arithmetic opcode is still emitted.
             			    	if (e1 != e2)
-            			    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {2}. Cannot convert '{0}' to '{1}'", e1, e2, ((high_priority_expression_scope)high_priority_expression_stack.Peek()).line);
-            			    	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(((high_priority_expression_scope)high_priority_expression_stack.Peek()).code);
+            			    		evolutionFunction_stack.Peek().log.ErrorFormat("line: {2}. Cannot convert '{0}' to '{1}'", e1, e2, high_priority_expression_stack.Peek().line);
+            			    	evolutionFunction_stack.Peek().ilGen.Emit(high_priority_expression_stack.Peek().code);
 
             			    }
             			    break;
@@ -1680,7 +1680,7 @@ public class EvolutionParser : Parser {
                     // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:367:2: INT
                     {
                     	INT12=(IToken)Match(input,INT,Follow._INT_in_atom848); 
-                    	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldc_I4, int.Parse((INT12 != null ? INT12.Text : null)));
+                    	evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldc_I4, int.Parse((INT12 != null ? INT12.Text : null)));
                     			type = typeof(int);
 
                     }
@@ -1689,7 +1689,7 @@ public class EvolutionParser : Parser {
                     // E:\\Documents\\Projects\\cellularautomaton\\CellularAutomaton.Evolution\\Grammar\\Evolution.g:368:7: NODE_STATE
                     {
                     	Match(input,NODE_STATE,Follow._NODE_STATE_in_atom856); 
-                    	((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+                    	evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
                     			type = typeof(string);
 
                     }
@@ -1708,13 +1708,13 @@ public class EvolutionParser : Parser {
                     	    	    	// (logged) no call is emitted and the operand's type is kept,
                     	    	    	// as for the other unary operators.
                     	    	    	if (e != typeof(string) && e != typeof(bool))
-                    	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed or '{3}'-typed", (NOT13 != null ? NOT13.Line : 0), (NOT13 != null ? NOT13.Text : null), typeof(string), typeof(bool));
+                    	    				evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed or '{3}'-typed", (NOT13 != null ? NOT13.Line : 0), (NOT13 != null ? NOT13.Text : null), typeof(string), typeof(bool));
 
                     	    	    	System.Reflection.MethodInfo not = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Not", new System.Type[]{e});
                     	    	    	type = e;
                     	    	    	if (not != null)
                     	    	    	{
-                    	    	    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, not);
+                    	    	    		evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, not);
                     	    	    		type = not.ReturnType;
                     	    	    	}
 
@@ -1735,13 +1735,13 @@ public class EvolutionParser : Parser {
                     	    	    	// each case the helper is still looked up with the actual
                     	    	    	// operand type.
                     	    	    	if (e != typeof(int))
-                    	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (TO_STRING14 != null ? TO_STRING14.Line : 0), (TO_STRING14 != null ? TO_STRING14.Text : null), typeof(int));
+                    	    				evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (TO_STRING14 != null ? TO_STRING14.Line : 0), (TO_STRING14 != null ? TO_STRING14.Text : null), typeof(int));
 
                     	    	    	System.Reflection.MethodInfo asString = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("AsString", new System.Type[]{e});
                     	    	    	type = e;
                     	    	    	if (asString != null)
                     	    	    	{
-                    	    	    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, asString);
+                    	    	    		evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, asString);
                     	    	    		type = asString.ReturnType;
                     	    	    	}
 
@@ -1759,13 +1759,13 @@ public class EvolutionParser : Parser {
 
 
                     	    	    	if (e != typeof(string))
-                    	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (TO_NUMBER15 != null ? TO_NUMBER15.Line : 0), (TO_NUMBER15 != null ? TO_NUMBER15.Text : null), typeof(string));
+                    	    				evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (TO_NUMBER15 != null ? TO_NUMBER15.Line : 0), (TO_NUMBER15 != null ? TO_NUMBER15.Text : null), typeof(string));
 
                     	    	    	System.Reflection.MethodInfo asNumber = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("AsNumber", new System.Type[]{e});
                     	    	    	type = e;
                     	    	    	if (asNumber != null)
                     	    	    	{
-                    	    	    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, asNumber);
+                    	    	    		evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, asNumber);
                     	    	    		type = asNumber.ReturnType;
                     	    	    	}
                     	       
@@ -1783,13 +1783,13 @@ public class EvolutionParser : Parser {
 
 
                     	    	    	if (e != typeof(string))
-                    	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (INVERSE16 != null ? INVERSE16.Line : 0), (INVERSE16 != null ? INVERSE16.Text : null), typeof(string));
+                    	    				evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (INVERSE16 != null ? INVERSE16.Line : 0), (INVERSE16 != null ? INVERSE16.Text : null), typeof(string));
 
                     	    	    	System.Reflection.MethodInfo inverse = typeof(CellularAutomaton.Evolution.Operations.Operations).GetMethod("Inverse", new System.Type[]{e});
                     	    	    	type = e;
                     	    	    	if (inverse != null)
                     	    	    	{
-                    	    	    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, inverse);
+                    	    	    		evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, inverse);
                     	    	    		type = inverse.ReturnType;
                     	    	    	}
                     	       
@@ -1807,7 +1807,7 @@ public class EvolutionParser : Parser {
 
 
                     	    	    	if (e != typeof(string))
-                    	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (LENGTH17 != null ? LENGTH17.Line : 0), (LENGTH17 != null ? LENGTH17.Text : null), typeof(string));
+                    	    				evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (LENGTH17 != null ? LENGTH17.Line : 0), (LENGTH17 != null ? LENGTH17.Text : null), typeof(string));
 
                     	    	    	// This looks up a method named "GetLenth" on Operations,
                     	    	    	// with the spelling exactly as written.
@@ -1815,7 +1815,7 @@ public class EvolutionParser : Parser {
                     	    	    	type = e;
                     	    	    	if (lenth != null)
                     	    	    	{
-                    	    	    		((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, lenth);
+                    	    	    		evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, lenth);
                     	    	    		type = lenth.ReturnType;
                     	    	    	}
                     	       
@@ -1828,7 +1828,7 @@ public class EvolutionParser : Parser {
                     {
                     	CONNECTOR_STATE18=(IToken)Match(input,CONNECTOR_STATE,Follow._CONNECTOR_STATE_in_atom938); 
 
-                    			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldarg_1);
+                    			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldarg_1);
 
                     	Match(input,LEFT_BRACKET,Follow._LEFT_BRACKET_in_atom946);
                     	PushFollow(Follow._expression_in_atom952);
@@ -1841,13 +1841,13 @@ public class EvolutionParser : Parser {
                     			// The index must be int. The error is logged, and the ElementAt
                     			// call is emitted regardless.
                     			if (e != typeof(int))
-                    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (CONNECTOR_STATE18 != null ? CONNECTOR_STATE18.Line : 0), (CONNECTOR_STATE18 != null ? CONNECTOR_STATE18.Text : null), typeof(int));
+                    				evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. '{1}' expression should be '{2}'-typed", (CONNECTOR_STATE18 != null ? CONNECTOR_STATE18.Line : 0), (CONNECTOR_STATE18 != null ? CONNECTOR_STATE18.Text : null), typeof(int));
 
                     			// ElementAt(IEnumerable<T>, int) is looked up and then closed over string,
                     			// so the element type is always string.
                     			System.Reflection.MethodInfo elementAtMethod = typeof(System.Linq.Enumerable).GetMethod("ElementAt", 1, new System.Type[] { typeof(System.Collections.Generic.IEnumerable<>).MakeGenericType(System.Type.MakeGenericMethodParameter(0)), typeof(int) });
                     			System.Reflection.MethodInfo typedElementAtMethod = elementAtMethod.MakeGenericMethod(new System.Type[]{typeof(string)});
-                    			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Call, typedElementAtMethod);
+                    			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, typedElementAtMethod);
                     			type = typeof(string);
                     		
 
@@ -1859,7 +1859,7 @@ public class EvolutionParser : Parser {
                     	ID19=(IToken)Match(input,ID,Follow._ID_in_atom965); 
 
                     	    	    	if (!block_stack.Peek().inners.IsDefined((ID19 != null ? ID19.Text : null)))
-                    	    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).log.ErrorFormat("line: {1}. Local variable '{0}' is undefined in this scope yet", (ID19 != null ? ID19.Text : null), (ID19 != null ? ID19.Line : 0));
+                    	    				evolutionFunction_stack.Peek().log.ErrorFormat("line: {1}. Local variable '{0}' is undefined in this scope yet", (ID19 != null ? ID19.Text : null), (ID19 != null ? ID19.Line : 0));
 
                     			// A local is read with Ldloc, and the atom's type is the declared
                     			// type of the local. An undefined name loads nothing and is typed
@@ -1868,7 +1868,7 @@ public class EvolutionParser : Parser {
                     			type = typeof(object);
                     			if (localBuilder != null)
                     			{
-                    				((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, localBuilder);
+                    				evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldloc, localBuilder);
                     				type = localBuilder.LocalType;
                     			}
                     	    
@@ -1883,7 +1883,7 @@ public class EvolutionParser : Parser {
                     	// For example, the token "abc" in quotes becomes abc. Escape sequences
                     	// inside the literal are not processed.
                     	string str = (STRING20 != null ? STRING20.Text : null).Substring(1, (STRING20 != null ? STRING20.Text : null).Length - 2);  
-                    	   			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldstr, str);
+                    	   			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldstr, str);
                     	   			type = typeof(string);
                     	   		
 
@@ -1894,7 +1894,7 @@ public class EvolutionParser : Parser {
                     {
                     	Match(input,BOOL_TRUE,Follow._BOOL_TRUE_in_atom984); 
 
-                    			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_1);
+                    			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_1);
                     	        type = typeof(bool);
 
                     }
@@ -1904,7 +1904,7 @@ public class EvolutionParser : Parser {
                     {
                     	Match(input,BOOL_FALSE,Follow._BOOL_FALSE_in_atom992); 
 
-                    			((evolutionFunction_scope)evolutionFunction_stack.Peek()).ilGen.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_0);
+                    			evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_0);
                     	        type = typeof(bool);
 
                     }
