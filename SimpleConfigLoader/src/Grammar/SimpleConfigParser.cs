@@ -6,7 +6,6 @@ using ArrayList 	= System.Collections.ArrayList;
 using Stack 		= System.Collections.Stack;
 
 using CellularAutomaton.Infrastructure;
-using System.Collections.Generic;
 
 namespace  SimpleConfigLoader.Grammar 
 {
