@@ -49,7 +49,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mNODES_COUNT()
         {
             int _type = NODES_COUNT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match("nodes_count"); 
             }
@@ -63,7 +63,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mCONNECTORS_PER_NODE_COUNT()
         {
             int _type = CONNECTORS_PER_NODE_COUNT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match("connectors_per_node_count"); 
             }
@@ -75,7 +75,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mDEFAULT_STATE()
         {
             int _type = DEFAULT_STATE;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match("default_state"); 
             }
@@ -87,7 +87,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mASSIGN()
         {
             int _type = ASSIGN;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match('='); 
             }
@@ -99,7 +99,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mSEMI()
         {
             int _type = SEMI;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match(';'); 
             }
@@ -111,7 +111,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mLEFT_BRACKET()
         {
             int _type = LEFT_BRACKET;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match('['); 
             }
@@ -123,7 +123,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mRIGHT_BRACKET()
         {
             int _type = RIGHT_BRACKET;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match(']'); 
             }
@@ -135,7 +135,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mCOLON()
         {
             int _type = COLON;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match(':'); 
             }
@@ -147,7 +147,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mINT()
         {
             int _type = INT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             {
                 // This matches one or more digits with no sign. The token keeps only the text, so
@@ -181,7 +181,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mSTRING()
         {
             int _type = STRING;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             {
                 Match('\"'); 
@@ -213,7 +213,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mWS()
         {
             int _type = WS;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             // This accepts tab through line feed, carriage return and space. Each whitespace
             // character becomes its own token, so three spaces yield three WS tokens.
@@ -242,7 +242,7 @@ namespace ActorModel.Infrastructure.Configuration.Raltara.Grammar
         private void mCOMMENT()
         {
             int _type = COMMENT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
 
             // Both slashes are required, so a lone '/' fails here instead of becoming a token.

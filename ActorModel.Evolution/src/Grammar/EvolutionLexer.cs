@@ -125,7 +125,7 @@ namespace ActorModel.Evolution.Grammar
         private void mID()
         {
             int _type = ID;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             {
                 // mTokens sends only a letter or '_' here; letters, digits and '_' may follow.
@@ -155,7 +155,7 @@ namespace ActorModel.Evolution.Grammar
         private void mINT()
         {
             int _type = INT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             {
                 // One or more digits with no sign; the parser converts the text.
@@ -187,7 +187,7 @@ namespace ActorModel.Evolution.Grammar
         private void mSTRING()
         {
             int _type = STRING;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             {
                 Match('\"');
@@ -217,7 +217,7 @@ namespace ActorModel.Evolution.Grammar
         private void mWS()
         {
             int _type = WS;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             // One whitespace character a token, on the hidden channel the parser does not read.
             input.Consume();
@@ -231,7 +231,7 @@ namespace ActorModel.Evolution.Grammar
         private void mLINE_COMMENT()
         {
             int _type = LINE_COMMENT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             Match("//");
 
@@ -259,7 +259,7 @@ namespace ActorModel.Evolution.Grammar
         {
             // Operators and punctuation have one fixed spelling each.
             int _type = type;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match(text);
             }

@@ -123,7 +123,7 @@ namespace CellularAutomaton.Evolution.Grammar
         private void mID()
         {
             int _type = ID;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             {
                 // mTokens sends only a letter or '_' here; letters, digits and '_' may follow.
@@ -153,7 +153,7 @@ namespace CellularAutomaton.Evolution.Grammar
         private void mINT()
         {
             int _type = INT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             {
                 // One or more digits with no sign; the parser converts the text.
@@ -185,7 +185,7 @@ namespace CellularAutomaton.Evolution.Grammar
         private void mSTRING()
         {
             int _type = STRING;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             {
                 Match('\"');
@@ -215,7 +215,7 @@ namespace CellularAutomaton.Evolution.Grammar
         private void mWS()
         {
             int _type = WS;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             // One whitespace character a token, on the hidden channel the parser does not read.
             input.Consume();
@@ -229,7 +229,7 @@ namespace CellularAutomaton.Evolution.Grammar
         private void mLINE_COMMENT()
         {
             int _type = LINE_COMMENT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             Match("//");
 
@@ -257,7 +257,7 @@ namespace CellularAutomaton.Evolution.Grammar
         {
             // Operators and punctuation have one fixed spelling each.
             int _type = type;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match(text);
             }

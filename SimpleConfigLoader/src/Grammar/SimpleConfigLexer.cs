@@ -48,7 +48,7 @@ namespace SimpleConfigLoader.Grammar
         private void mNODES_COUNT()
         {
             int _type = NODES_COUNT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match("nodes_count"); 
             }
@@ -62,7 +62,7 @@ namespace SimpleConfigLoader.Grammar
         private void mCONNECTORS_PER_NODE_COUNT()
         {
             int _type = CONNECTORS_PER_NODE_COUNT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match("connectors_per_node_count"); 
             }
@@ -74,7 +74,7 @@ namespace SimpleConfigLoader.Grammar
         private void mASSIGN()
         {
             int _type = ASSIGN;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match('='); 
             }
@@ -86,7 +86,7 @@ namespace SimpleConfigLoader.Grammar
         private void mSEMI()
         {
             int _type = SEMI;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match(';'); 
             }
@@ -98,7 +98,7 @@ namespace SimpleConfigLoader.Grammar
         private void mLEFT_BRACKET()
         {
             int _type = LEFT_BRACKET;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match('['); 
             }
@@ -110,7 +110,7 @@ namespace SimpleConfigLoader.Grammar
         private void mRIGHT_BRACKET()
         {
             int _type = RIGHT_BRACKET;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match(']'); 
             }
@@ -122,7 +122,7 @@ namespace SimpleConfigLoader.Grammar
         private void mCOLON()
         {
             int _type = COLON;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
             {
                 Match(':'); 
             }
@@ -134,7 +134,7 @@ namespace SimpleConfigLoader.Grammar
         private void mINT()
         {
             int _type = INT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             {
                 // This matches one or more digits with no sign. The token keeps only the text, so
@@ -168,7 +168,7 @@ namespace SimpleConfigLoader.Grammar
         private void mSTRING()
         {
             int _type = STRING;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             {
                 Match('\"'); 
@@ -200,7 +200,7 @@ namespace SimpleConfigLoader.Grammar
         private void mWS()
         {
             int _type = WS;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
             // This accepts tab through line feed, carriage return and space. Each whitespace
             // character becomes its own token, so three spaces yield three WS tokens.
@@ -229,7 +229,7 @@ namespace SimpleConfigLoader.Grammar
         private void mCOMMENT()
         {
             int _type = COMMENT;
-            int _channel = 0;
+            int _channel = DefaultTokenChannel;
 
 
             // Both slashes are required, so a lone '/' fails here instead of becoming a token.
