@@ -80,9 +80,7 @@ namespace ActorModel.Evolution
 				}
 			}
 
-			var compiled = (Func<string, IEnumerable<string>, IEnumerable<string>>)interpreter.CreateDelegate(typeof(Func<string, IEnumerable<string>, IEnumerable<string>>));
-
-			return compiled;
+			return (Func<string, IEnumerable<string>, IEnumerable<string>>)interpreter.CreateDelegate(typeof(Func<string, IEnumerable<string>, IEnumerable<string>>));
 		}
 	}
 }

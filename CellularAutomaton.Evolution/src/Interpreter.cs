@@ -71,9 +71,7 @@ namespace CellularAutomaton.Evolution
                  }
              }
 
-             var handler = (Func<string, IEnumerable<string>, IEnumerable<string>>)method.CreateDelegate(typeof(Func<string, IEnumerable<string>, IEnumerable<string>>));
-
-             return handler;
+             return (Func<string, IEnumerable<string>, IEnumerable<string>>)method.CreateDelegate(typeof(Func<string, IEnumerable<string>, IEnumerable<string>>));
          }
     }
 }

@@ -359,10 +359,7 @@ namespace ActorModel.Evolution.Operations
 				}
 			}
 
-			var firstChars = new string(minimum);
-			var secondChars = new string(rest);
-
-			return firstChars + secondChars;
+			return new string(minimum) + new string(rest);
 		}
 
 		public static string Xor(string one, string another)

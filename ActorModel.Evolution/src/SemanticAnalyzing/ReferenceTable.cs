@@ -46,8 +46,7 @@ namespace ActorModel.Evolution.SemanticAnalyzing
 
 		public bool IsDefined(string id)
 		{
-			var variables = Variables;
-			return variables.Any(variable => variable.Id == id);
+			return Variables.Any(variable => variable.Id == id);
 		}
 
 		public bool IsDefinedLocal(string id)
@@ -71,10 +70,10 @@ namespace ActorModel.Evolution.SemanticAnalyzing
 		{
 			// A local shadows an outer variable. SingleOrDefault throws if the same id was added
 			// twice at one level, and null means the id is not defined.
-			var local = _locals.SingleOrDefault(varialbe => varialbe.Id == id);
+			var local = _locals.SingleOrDefault(variable => variable.Id == id);
 			if (local == null)
 			{
-				var upper = _uppers.SingleOrDefault(varialbe => varialbe.Id == id);
+				var upper = _uppers.SingleOrDefault(variable => variable.Id == id);
 				if (upper == null)
 				{
 					return null;

@@ -64,10 +64,7 @@ namespace CellularAutomaton.Evolution.Operations
                 }
             }
 
-            var unness = new string(common);
-            var rests = new string(rest);
-
-            return unness + rests;
+            return new string(common) + new string(rest);
         }
 
         public static string Intersect(string one, string another)

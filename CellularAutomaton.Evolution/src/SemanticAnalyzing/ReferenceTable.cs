@@ -49,8 +49,7 @@ namespace CellularAutomaton.Evolution.SemanticAnalyzing
 
         public bool IsDefined(string id)
         {
-            var variables = Variables;
-            return variables.Any(variable => variable.Id == id);
+            return Variables.Any(variable => variable.Id == id);
         }
 
         public bool IsDefinedLocal(string id)
@@ -74,10 +73,10 @@ namespace CellularAutomaton.Evolution.SemanticAnalyzing
         {
             // SingleOrDefault throws if the same Id was added twice to one list, so duplicates
             // must be rejected before AddLocal.
-            var local = locals.SingleOrDefault(varialbe => varialbe.Id == id);
+            var local = locals.SingleOrDefault(variable => variable.Id == id);
             if (local == null)
             {
-                var upper = uppers.SingleOrDefault(varialbe => varialbe.Id == id);
+                var upper = uppers.SingleOrDefault(variable => variable.Id == id);
                 if (upper == null)
                 {
                     // Null means the name is not in scope at this level.
