@@ -229,10 +229,7 @@ namespace CellularAutomaton.Evolution.Operations
                 }
             }
 
-            var hasMinLen = new string(arr);
-            var noMinLen = new string(diff);
-
-            return hasMinLen + noMinLen;
+            return new string(arr) + new string(diff);
         }
 
         /// <summary>
