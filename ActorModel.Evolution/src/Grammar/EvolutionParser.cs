@@ -416,7 +416,7 @@ public class EvolutionParser : Parser
         try 
     	{
             {
-            	IToken oNODE_STATE1 = (IToken)Match(input,ONODE_STATE,Follow._ONODE_STATE_in_assign_outer_node_state_statement157); 
+            	IToken ONODE_STATE1 = (IToken)Match(input,ONODE_STATE,Follow._ONODE_STATE_in_assign_outer_node_state_statement157); 
             	// The array and index 0 are pushed before the value expression is compiled.
             	// Stelem_Ref expects array, index, value in that order, so moving these two lines
             	// after the expression would break the stack layout.
@@ -434,7 +434,7 @@ public class EvolutionParser : Parser
             	// The type check runs after the value's IL has been emitted. A mismatch is only
             	// logged, and the store is still emitted.
             	if (assignmentOperand_type != typeof(string)) {
-            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' expression should be \'{2}\'-typed", ((oNODE_STATE1 != null)?oNODE_STATE1.Line:0), ((oNODE_STATE1 != null)?oNODE_STATE1.Text:null), typeof(string));
+            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' expression should be \'{2}\'-typed", ((ONODE_STATE1 != null)?ONODE_STATE1.Line:0), ((ONODE_STATE1 != null)?ONODE_STATE1.Text:null), typeof(string));
             	}
             	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Stelem_Ref);
 
@@ -461,7 +461,7 @@ public class EvolutionParser : Parser
         try 
     	{
             {
-            	IToken oCONNECTOR_STATE2 = (IToken)Match(input,OCONNECTOR_STATE,Follow._OCONNECTOR_STATE_in_assign_outer_connector_state_statement182); 
+            	IToken OCONNECTOR_STATE2 = (IToken)Match(input,OCONNECTOR_STATE,Follow._OCONNECTOR_STATE_in_assign_outer_connector_state_statement182); 
             	// The array is pushed first. The index expression and the value then follow,
             	// giving the array, index, value order that Stelem_Ref needs.
             	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Ldloc, evolutionFunction_stack.Peek().statesBuilder);
@@ -474,7 +474,7 @@ public class EvolutionParser : Parser
             	state._fsp--;
 
             	if (positionOperand_type != typeof(int)) {
-            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' position part of the expression should be \'{2}\'-typed", ((oCONNECTOR_STATE2 != null)?oCONNECTOR_STATE2.Line:0), ((oCONNECTOR_STATE2 != null)?oCONNECTOR_STATE2.Text:null), typeof(int));
+            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' position part of the expression should be \'{2}\'-typed", ((OCONNECTOR_STATE2 != null)?OCONNECTOR_STATE2.Line:0), ((OCONNECTOR_STATE2 != null)?OCONNECTOR_STATE2.Text:null), typeof(int));
             	}
             	// Adds 1 to the script position, because element 0 of the states array is the one
             	// the node-state assignment writes. For example, position 0 stores to element 1
@@ -493,7 +493,7 @@ public class EvolutionParser : Parser
 
             	Match(input,SEMI,Follow._SEMI_in_assign_outer_connector_state_statement208); 
             	if (outerConnectorOperand_type != typeof(string)) {
-            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' expression should be \'{2}\'-typed", ((oCONNECTOR_STATE2 != null)?oCONNECTOR_STATE2.Line:0), ((oCONNECTOR_STATE2 != null)?oCONNECTOR_STATE2.Text:null), typeof(string));
+            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' expression should be \'{2}\'-typed", ((OCONNECTOR_STATE2 != null)?OCONNECTOR_STATE2.Line:0), ((OCONNECTOR_STATE2 != null)?OCONNECTOR_STATE2.Text:null), typeof(string));
             	}
 
             	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Stelem_Ref);
@@ -562,7 +562,7 @@ public class EvolutionParser : Parser
         try 
     	{
             {
-            	IToken iF3 = (IToken)Match(input,IF,Follow._IF_in_if_statement239); 
+            	IToken IF3 = (IToken)Match(input,IF,Follow._IF_in_if_statement239); 
             	System.Reflection.Emit.Label endLabel = evolutionFunction_stack.Peek().ilGen.DefineLabel();
             	Match(input,LEFT_PAREN,Follow._LEFT_PAREN_in_if_statement245); 
 
@@ -576,7 +576,7 @@ public class EvolutionParser : Parser
             	// Both bool and int conditions are accepted because Brfalse treats any zero value
             	// as false, so an int condition works like a C-style test.
             	if (conditionOperand_type != typeof(bool) && conditionOperand_type != typeof(int)) {
-            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' statement should be \'{2}\'-typed", ((iF3 != null)?iF3.Line:0), ((iF3 != null)?iF3.Text:null), typeof(bool));
+            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' statement should be \'{2}\'-typed", ((IF3 != null)?IF3.Line:0), ((IF3 != null)?IF3.Text:null), typeof(bool));
             	}
             	// Consumes the condition value. The branch target is marked only after the body's
             	// IL, so it jumps over the whole body.
@@ -627,7 +627,7 @@ public class EvolutionParser : Parser
         try 
     	{
             {
-            	IToken iD4 = (IToken)Match(input,ID,Follow._ID_in_assign_statement284); 
+            	IToken ID4 = (IToken)Match(input,ID,Follow._ID_in_assign_statement284); 
 
             	int alt4 = 2;
             	int LA4_0 = input.LA(1);
@@ -655,7 +655,7 @@ public class EvolutionParser : Parser
             		Match(input,RIGHT_BRACKET,Follow._RIGHT_BRACKET_in_assign_statement304); 
             	}
 
-            	IToken aSSIGN5 = (IToken)Match(input,ASSIGN,Follow._ASSIGN_in_assign_statement308); 
+            	IToken ASSIGN5 = (IToken)Match(input,ASSIGN,Follow._ASSIGN_in_assign_statement308); 
 
             	System.Type assignmentOperand_type = null;
 
@@ -667,16 +667,16 @@ public class EvolutionParser : Parser
             	// The name is checked only after the whole statement has been parsed, so the value
             	// expression's IL has already been emitted by the time an undefined name is
             	// logged; nothing is stored then.
-            	if (!block_stack.Peek().inners.IsDefined(((iD4 != null)?iD4.Text:null))) {
-            		evolutionFunction_stack.Peek().log.ErrorFormat("local variable \'{0}\' is undefined in this scope yet." , ((iD4 != null)?iD4.Text:null));
+            	if (!block_stack.Peek().inners.IsDefined(((ID4 != null)?ID4.Text:null))) {
+            		evolutionFunction_stack.Peek().log.ErrorFormat("local variable \'{0}\' is undefined in this scope yet." , ((ID4 != null)?ID4.Text:null));
             		return;
             	}
 
-            	System.Reflection.Emit.LocalBuilder assignmentOperand_builder = block_stack.Peek().inners.ResolveBuilder(((iD4 != null)?iD4.Text:null));
+            	System.Reflection.Emit.LocalBuilder assignmentOperand_builder = block_stack.Peek().inners.ResolveBuilder(((ID4 != null)?ID4.Text:null));
             	// Types are compared as CLR types for equality. For example, assigning an int
             	// expression to a string variable is logged as an error and is not converted.
             	if (assignmentOperand_builder.LocalType != assignmentOperand_type)
-            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {2}. Cannot convert type \'{0}\' to type \'{1}\'.", assignmentOperand_builder.LocalType, assignmentOperand_type, ((aSSIGN5 != null)?aSSIGN5.Line:0));
+            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {2}. Cannot convert type \'{0}\' to type \'{1}\'.", assignmentOperand_builder.LocalType, assignmentOperand_type, ((ASSIGN5 != null)?ASSIGN5.Line:0));
             	if (assign_statement_stack.Peek().isSubstringAssign) {
             		// The current value of the variable is pushed last. This gives the
             		// ReplaceSubstring(int, int, string, string) argument order: from, to, new
@@ -834,7 +834,7 @@ public class EvolutionParser : Parser
         try 
     	{
             {
-            	IToken wHILE5 = (IToken)Match(input,WHILE,Follow._WHILE_in_while_loop_statement385); 
+            	IToken WHILE5 = (IToken)Match(input,WHILE,Follow._WHILE_in_while_loop_statement385); 
             	System.Reflection.Emit.Label whileStartLabel = evolutionFunction_stack.Peek().ilGen.DefineLabel();
 
                  // LoopStart:
@@ -850,7 +850,7 @@ public class EvolutionParser : Parser
 
             	Match(input,RIGHT_PAREN,Follow._RIGHT_PAREN_in_while_loop_statement400); 
             	if (conditionOperand_type != typeof(bool) && conditionOperand_type != typeof(int)) {
-            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' statement should be \'{2}\'-typed", ((wHILE5 != null)?wHILE5.Line:0), ((wHILE5 != null)?wHILE5.Text:null), typeof(bool));
+            		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. \'{1}\' statement should be \'{2}\'-typed", ((WHILE5 != null)?WHILE5.Line:0), ((WHILE5 != null)?WHILE5.Text:null), typeof(bool));
             	}
 
                 /* Condition code */
