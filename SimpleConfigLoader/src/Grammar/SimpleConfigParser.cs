@@ -354,16 +354,16 @@ public class SimpleConfigParser : Parser
 
 
 	// $ANTLR start "init_state_option"
-	// Grammar/SimpleConfig.g:68:1: init_state_option : ( INT ASSIGN test= STRING | connector ASSIGN test= STRING );
+	// Grammar/SimpleConfig.g:68:1: init_state_option : ( INT ASSIGN value= STRING | connector ASSIGN value= STRING );
 	private void init_state_option()
 	{
 		IToken node=null;
-		IToken test=null;
+		IToken value=null;
 		int conn = 0;
 
 		try 
 		{
-			// Grammar/SimpleConfig.g:69:4: ( INT ASSIGN test= STRING | connector ASSIGN test= STRING )
+			// Grammar/SimpleConfig.g:69:4: ( INT ASSIGN value= STRING | connector ASSIGN value= STRING )
 			int alt4=2;
 			int LA4_0 = input.LA(1);
 
@@ -399,29 +399,29 @@ public class SimpleConfigParser : Parser
 			switch (alt4) 
 			{
 			case 1 :
-				// Grammar/SimpleConfig.g:70:5: INT ASSIGN test= STRING
+				// Grammar/SimpleConfig.g:70:5: INT ASSIGN value= STRING
 				{
 				node=(IToken)Match(input,INT,Follow._INT_in_init_state_option216); 
 				Match(input,ASSIGN,Follow._ASSIGN_in_init_state_option218); 
-				test=(IToken)Match(input,STRING,Follow._STRING_in_init_state_option220); 
-				configuration_stack.Peek().startParameters.NodesInitialStates.Add(Int32.Parse((node != null ? node.Text : null)), (test != null ? test.Text : null).Substring(1, (test != null ? test.Text : null).Length - 2));
+				value=(IToken)Match(input,STRING,Follow._STRING_in_init_state_option220); 
+				configuration_stack.Peek().startParameters.NodesInitialStates.Add(Int32.Parse((node != null ? node.Text : null)), (value != null ? value.Text : null).Substring(1, (value != null ? value.Text : null).Length - 2));
 
 				}
 				break;
 			case 2 :
-				// Grammar/SimpleConfig.g:71:5: connector ASSIGN test= STRING
+				// Grammar/SimpleConfig.g:71:5: connector ASSIGN value= STRING
 				{
 				PushFollow(Follow._connector_in_init_state_option228);
 				conn=connector();
 				state._fsp--;
 
 				Match(input,ASSIGN,Follow._ASSIGN_in_init_state_option230); 
-				test=(IToken)Match(input,STRING,Follow._STRING_in_init_state_option232); 
+				value=(IToken)Match(input,STRING,Follow._STRING_in_init_state_option232); 
 				ConnectorInfo<string> connInfo;
 				if (configuration_stack.Peek().startParameters.ConnectorsInfo.TryGetValue(conn, out connInfo))
-				  connInfo.State = (test != null ? test.Text : null).Substring(1, (test != null ? test.Text : null).Length - 2);
+				  connInfo.State = (value != null ? value.Text : null).Substring(1, (value != null ? value.Text : null).Length - 2);
 				else
-				  configuration_stack.Peek().startParameters.ConnectorsInfo.Add(conn, new ConnectorInfo<string>() {State = (test != null ? test.Text : null).Substring(1, (test != null ? test.Text : null).Length - 2)});
+				  configuration_stack.Peek().startParameters.ConnectorsInfo.Add(conn, new ConnectorInfo<string>() {State = (value != null ? value.Text : null).Substring(1, (value != null ? value.Text : null).Length - 2)});
 
 				}
 				break;
