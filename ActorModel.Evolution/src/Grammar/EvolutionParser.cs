@@ -1050,7 +1050,7 @@ public class EvolutionParser : Parser
             	
             	    	  // Both operand values are already on the stack, left first, so a static
             	    	  // call with two parameters consumes them and leaves the result.
-            	    	  if (operationMethodInfo != null)
+            	    	  else
             	    	  {
             	    	  	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
             	    	  	value = operationMethodInfo.ReturnType;
@@ -1238,7 +1238,7 @@ public class EvolutionParser : Parser
             	    	  if (operationMethodInfo == null)
             	    		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. cannot evaluate \'{1}\' with \'{2}\' and \'{3}\'.", this.lower_middle_priority_expression_stack.Peek().line, this.lower_middle_priority_expression_stack.Peek().operation, first, last);
             		
-            	    	  if (operationMethodInfo != null)
+            	    	  else
             	    	  {
             	    	  	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
             	    	  	value = operationMethodInfo.ReturnType;
@@ -1442,7 +1442,7 @@ public class EvolutionParser : Parser
             	    	  if (operationMethodInfo == null)
             	    		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. cannot evaluate \'{1}\' with \'{2}\' and \'{3}\'.", this.middle_priority_expression_stack.Peek().line, this.middle_priority_expression_stack.Peek().operation, first, last);
 
-            	    	  if (operationMethodInfo != null)
+            	    	  else
             	    	  {
             	    	  	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
             	    	  	value = operationMethodInfo.ReturnType;
@@ -1630,7 +1630,7 @@ public class EvolutionParser : Parser
             	      	  if (operationMethodInfo == null)
             	    		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. cannot evaluate \'{1}\' with \'{2}\' and \'{3}\'.", this.high_priority_expression_stack.Peek().line, this.high_priority_expression_stack.Peek().operation, first, last);
 
-            	      	  if (operationMethodInfo != null)
+            	      	  else
             	      	  {
             	      	  	evolutionFunction_stack.Peek().ilGen.Emit(OpCodes.Call, operationMethodInfo);
             	      	  	value = operationMethodInfo.ReturnType;

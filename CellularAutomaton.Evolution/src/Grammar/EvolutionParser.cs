@@ -1413,9 +1413,8 @@ public class EvolutionParser : Parser {
             			    	if (low_priority_expression_stack.Peek().method == null || e2 != e1)
             			    		evolutionFunction_stack.Peek().log.ErrorFormat("line: {0}. cannot evaluate '{1}' with '{2}' and '{3}'.", op.Line, op.Text, e1, e2);
             			    	else
-            			    		type = low_priority_expression_stack.Peek().method.ReturnType;
-            			    	if (low_priority_expression_stack.Peek().method != default(System.Reflection.MethodInfo) && e2 == e1)
             			    	{
+            			    		type = low_priority_expression_stack.Peek().method.ReturnType;
             			    		evolutionFunction_stack.Peek().ilGen.Emit(System.Reflection.Emit.OpCodes.Call, low_priority_expression_stack.Peek().method);
             			    	}
             			    	e1 = type;
